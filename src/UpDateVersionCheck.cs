@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace thermograph
+{
+    class UpDateVersionCheck
+    {
+        public UpDateVersionCheck()
+        {
+            
+        }
+    }
+}
