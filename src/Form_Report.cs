@@ -1042,6 +1042,16 @@ namespace thermograph
 		    
 		}
 
+		void Lv_AnalData_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
+		{
+		    
+		}
+
+		void Lv_List_DoubleClick(object sender, EventArgs e)
+		{
+		    
+		}
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
