@@ -699,10 +699,7 @@ namespace thermograph
 
 		private void Btn_Close_Click(object sender, EventArgs e)
 		{
-            string strFile = @"D:\TACHO_DATA\차량데이터\20190509-12가3456.dtt";
-
-            DTT_DataLoad(strFile);
-            
+            this.Close();
 		}
 
 		/// <summary>
