@@ -14,7 +14,7 @@ namespace thermograph.Tests
         static Form_Report Open()
         {
             Form_Report frm = new Form_Report();
-            Call(frm, "Form_Report_Load", frm, EventArgs.Empty);
+            frm.Show();
             Get<DateTimePicker>(frm, "dtStartDt").Value = new DateTime(2026, 3, 1);
             return frm;
         }

@@ -51,7 +51,7 @@ namespace thermograph.Tests
 
         /// <summary>
         /// Runs the action and closes every modal window it opens, answering OK. Returns the text
-        /// of each message box, or the title of any other window.
+        /// of each message box, or the title (else the type) of any other window.
         /// </summary>
         public static List<string> Messages(Action action)
         {
@@ -59,12 +59,12 @@ namespace thermograph.Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    texts.Add(text != null ? (string)text.GetValue(box) : box.Text);
-                    box.DialogResult = DialogResult.OK;
-                }
+                // The newest modal window first: a message box may stand over a dialog.
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (box == null) return;
+                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                texts.Add(text != null ? (string)text.GetValue(box) : box.Text != "" ? box.Text : box.GetType().Name);
+                box.DialogResult = DialogResult.OK;
             };
             timer.Start();
             try { action(); }
