@@ -1020,7 +1020,7 @@ namespace thermograph
             }
             
             //--------지도에 입력할 데이터 처리
-            string strSeverUrl = "http://203.0.113.10:8080/map/index_v3HD.jsp";
+            string strSeverUrl = System.Configuration.ConfigurationSettings.AppSettings["MapServer"] + "/map/index_v3HD.jsp";
             if (strTmp3.Length > 0)
             {
                 strTmp3 = string.Format("message={0}",

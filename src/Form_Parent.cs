@@ -68,7 +68,16 @@ namespace thermograph
         private void ShowTabForm(Form frm)
         {
             frm.MdiParent = this;
-            frm.Show();
+            try
+            {
+                frm.Show();
+            }
+            catch (NullReferenceException)
+            {
+                // Mono의 MDI 창 관리자는 Load 중에 스스로 닫힌 화면(계정 없는 경로 모니터링)을
+                // 마저 배치하다가 예외를 낸다. 화면은 이미 닫혔다.
+                if (!frm.IsDisposed) throw;
+            }
         }
 
         private void tabForms_SelectedIndexChanged(object sender, EventArgs e)
