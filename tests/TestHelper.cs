@@ -20,9 +20,11 @@ namespace thermograph.Tests
         public static string RepoRoot { get { return Path.GetFullPath(Path.Combine(Root, "..", "..")); } }
         public static string Data { get { return Path.Combine(Root, "DATA"); } }
 
-        /// <summary>A fresh install: the shipped Conf, and no data or settings files.</summary>
+        /// <summary>A fresh install: the shipped Conf, no data or settings files, and no window left open.</summary>
         public static void ResetInstall()
         {
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+                frm.Dispose();
             foreach (string dir in new[] { "Conf", "DATA", "Update", "RECV" })
                 if (Directory.Exists(Path.Combine(Root, dir))) Directory.Delete(Path.Combine(Root, dir), true);
             Directory.CreateDirectory(Path.Combine(Root, "Conf"));
