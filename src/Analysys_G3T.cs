@@ -97,6 +97,7 @@ namespace thermograph
                             int _minTime = System.Convert.ToInt32(_btTime[1]);
 
                             //1分ごとのデータ格納処理
+                            mintrbuff = MinByeInit();
                             for (int n = 0; n < 60; n++)
                             {
                                 // The body holds 60 records of 32 bytes each, one per minute: 60 *
@@ -107,7 +108,6 @@ namespace thermograph
                                     instrbuff[o] = _BTByteBody[m];
                                     m++;
                                 }
-                                mintrbuff = MinByeInit();
                                 _btTmp1[0] = instrbuff[30];
                                 _btTmp1[1] = instrbuff[29];
                                 _btTmp2[0] = instrbuff[31];
@@ -260,6 +260,7 @@ namespace thermograph
                         fsrw.Close();
                         brw.Close();
                         br.Close();
+                        _bRet = true;
                     }
                 }
                 finally
@@ -270,7 +271,6 @@ namespace thermograph
             catch
             {
             }
-            // _bRet is never set to true, so callers receive false even after a successful export.
             return _bRet;
         }
 

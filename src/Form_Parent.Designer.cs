@@ -34,9 +34,15 @@ namespace thermograph
             this.MenuChart = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCruz = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuServer = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tabForms = new System.Windows.Forms.TabControl();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.StatusFtp = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusConvert = new System.Windows.Forms.ToolStripStatusLabel();
+            this.bkFtp = new System.ComponentModel.BackgroundWorker();
             this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -47,6 +53,7 @@ namespace thermograph
             this.MenuChart,
             this.MenuCruz,
             this.MenuReport,
+            this.MenuServer,
             this.MenuExit});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -83,6 +90,12 @@ namespace thermograph
             this.MenuReport.Text = "온도보고서";
             this.MenuReport.Click += new System.EventHandler(this.MenuReport_Click);
             // 
+            // MenuServer
+            // 
+            this.MenuServer.Name = "MenuServer";
+            this.MenuServer.Text = "서버 수신";
+            this.MenuServer.Click += new System.EventHandler(this.MenuServer_Click);
+            // 
             // MenuExit
             // 
             this.MenuExit.Name = "MenuExit";
@@ -100,6 +113,33 @@ namespace thermograph
             this.tabForms.Visible = false;
             this.tabForms.SelectedIndexChanged += new System.EventHandler(this.tabForms_SelectedIndexChanged);
             // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.StatusFtp,
+            this.StatusConvert});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 738);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(1200, 22);
+            this.statusStrip1.TabIndex = 2;
+            // 
+            // StatusFtp
+            // 
+            this.StatusFtp.Name = "StatusFtp";
+            this.StatusFtp.Size = new System.Drawing.Size(120, 17);
+            // 
+            // StatusConvert
+            // 
+            this.StatusConvert.Name = "StatusConvert";
+            this.StatusConvert.Size = new System.Drawing.Size(120, 17);
+            // 
+            // bkFtp
+            // 
+            this.bkFtp.WorkerReportsProgress = true;
+            this.bkFtp.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bkFtp_DoWork);
+            this.bkFtp.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bkFtp_ProgressChanged);
+            this.bkFtp.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bkFtp_RunWorkerCompleted);
+            // 
             // Form_Parent
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
@@ -107,6 +147,7 @@ namespace thermograph
             this.ClientSize = new System.Drawing.Size(1200, 760);
             this.Controls.Add(this.tabForms);
             this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.statusStrip1);
             this.IsMdiContainer = true;
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_Parent";
@@ -115,6 +156,8 @@ namespace thermograph
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -128,7 +171,12 @@ namespace thermograph
         private System.Windows.Forms.ToolStripMenuItem MenuChart;
         private System.Windows.Forms.ToolStripMenuItem MenuCruz;
         private System.Windows.Forms.ToolStripMenuItem MenuReport;
+        private System.Windows.Forms.ToolStripMenuItem MenuServer;
         private System.Windows.Forms.ToolStripMenuItem MenuExit;
         private System.Windows.Forms.TabControl tabForms;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel StatusFtp;
+        private System.Windows.Forms.ToolStripStatusLabel StatusConvert;
+        private System.ComponentModel.BackgroundWorker bkFtp;
     }
 }

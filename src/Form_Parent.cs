@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 
 namespace thermograph
@@ -50,9 +52,59 @@ namespace thermograph
             ShowTabForm(frm);
         }
 
+        private void MenuServer_Click(object sender, EventArgs e)
+        {
+            if (bkFtp.IsBusy) return;
+            StatusConvert.Text = "";
+            bkFtp.RunWorkerAsync(DateTime.Now.ToString("yyyyMMdd"));
+        }
+
         private void MenuExit_Click(object sender, EventArgs e)
         {
             Close();
+        }
+        #endregion
+
+        #region 서버 수신
+        /// <summary>
+        /// Conf\AgentConfig.xml의 FTP 설정으로 그날(yyyyMMdd) 폴더의 기록 파일을 설치 폴더의
+        /// Type\yyyyMMdd 폴더로 받는다.
+        /// </summary>
+        private void bkFtp_DoWork(object sender, DoWorkEventArgs e)
+        {
+            ConfXmlAgent conf = new ConfXmlAgent();
+            Func<string, string> ftpConf = key => conf.confRead(ConfXmlAgent.ConfType.Agent, "FTP", key);
+            string strDate = (string)e.Argument;
+            string strRootPath = Application.StartupPath + "\\..";
+
+            FtpWebClient ftp = new FtpWebClient(ftpConf("Server"), ftpConf("Port"), ftpConf("Type"), ftpConf("User"), ftpConf("Password"), ftpConf("Encoding"));
+            ftp.FtpWebDownload(string.Empty, strDate, strRootPath, ftpConf("RemotePath"), bkFtp);
+            e.Result = strRootPath + "\\" + ftpConf("Type") + "\\" + strDate;
+        }
+
+        private void bkFtp_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            // 서버에러 뒤에도 수신완료가 오므로, 에러는 남겨 둔다.
+            if (StatusFtp.Text == "서버에러" && e.UserState.ToString() == "수신완료") return;
+            StatusFtp.Text = e.UserState.ToString();
+        }
+
+        /// <summary>
+        /// 받은 TDAT*.bin 파일을 DATA\yyyymmdd\*.dtt로 변환하고 변환한 파일 수를 보여 준다.
+        /// </summary>
+        private void bkFtp_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            int count = 0;
+            DirectoryInfo dir = new DirectoryInfo((string)e.Result);
+            if (dir.Exists)
+            {
+                Analysys_G3T analysys = new Analysys_G3T();
+                foreach (FileInfo fi in dir.GetFiles("TDAT*.bin"))
+                {
+                    if (analysys.DataExport(fi.FullName, Application.StartupPath + "\\..\\DATA")) count++;
+                }
+            }
+            StatusConvert.Text = count.ToString() + "개 파일 변환";
         }
         #endregion
 
