@@ -25,6 +25,7 @@ namespace thermograph.Tests
             ProcessStartInfo start = new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -w -u thermograph -P thermograph -d \"" + FtpRoot + "\"");
             start.UseShellExecute = false;
             start.RedirectStandardError = true;
+            start.RedirectStandardOutput = true;
             server = Process.Start(start);
             for (int i = 0; i < 100; i++)
             {

@@ -22,6 +22,7 @@ namespace thermograph.Tests
             ProcessStartInfo start = new ProcessStartInfo("python3", "-m http.server 8000 --bind 127.0.0.1 --directory \"" + Path.Combine(RepoRoot, "stubs", "update-server") + "\"");
             start.UseShellExecute = false;
             start.RedirectStandardError = true;
+            start.RedirectStandardOutput = true;
             server = Process.Start(start);
             for (int i = 0; i < 100; i++)
             {
