@@ -17,7 +17,7 @@ namespace thermograph.Tests
             return login;
         }
 
-        public static void Register()
+        internal static void Register()
         {
             System.Collections.Generic.List<string> messages;
             Form_Login login = Login("driver01", "secret", out messages);

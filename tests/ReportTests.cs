@@ -28,7 +28,7 @@ namespace thermograph.Tests
         }
 
         /// <summary>MACHINESET.SET as Form_CHSET writes it: a 16-byte header, then one 16-byte row per vehicle.</summary>
-        public static void MachineSet(string vehicle, string channel)
+        internal static void MachineSet(string vehicle, string channel)
         {
             byte[] file = new byte[32];
             Encoding.ASCII.GetBytes("SET FILE").CopyTo(file, 0);
