@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,16 +21,7 @@ namespace thermograph.Tests
         public FtpServer()
         {
             Directory.CreateDirectory(FtpRoot);
-            ProcessStartInfo start = new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -w -u thermograph -P thermograph -d \"" + FtpRoot + "\"");
-            start.UseShellExecute = false;
-            start.RedirectStandardError = true;
-            start.RedirectStandardOutput = true;
-            server = Process.Start(start);
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", 2121)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
+            server = StartServer("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -u thermograph -P thermograph -d \"" + FtpRoot + "\"", 2121);
         }
 
         public void Dispose()

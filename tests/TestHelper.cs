@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,6 +37,22 @@ namespace thermograph.Tests
                 File.Delete(Path.Combine(Application.StartupPath, file));
         }
 
+        /// <summary>Starts a server on loopback and waits until it takes connections on the port.</summary>
+        public static Process StartServer(string program, string arguments, int port)
+        {
+            ProcessStartInfo start = new ProcessStartInfo(program, arguments);
+            start.UseShellExecute = false;
+            start.RedirectStandardError = true;
+            start.RedirectStandardOutput = true;
+            Process server = Process.Start(start);
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            return server;
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             try
@@ -59,7 +78,7 @@ namespace thermograph.Tests
         public static List<string> Messages(Action action)
         {
             List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 100 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 // The newest modal window first: a message box may stand over a dialog.

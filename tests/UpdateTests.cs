@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -19,16 +17,7 @@ namespace thermograph.Tests
 
         public UpdateServer()
         {
-            ProcessStartInfo start = new ProcessStartInfo("python3", "-m http.server 8000 --bind 127.0.0.1 --directory \"" + Path.Combine(RepoRoot, "stubs", "update-server") + "\"");
-            start.UseShellExecute = false;
-            start.RedirectStandardError = true;
-            start.RedirectStandardOutput = true;
-            server = Process.Start(start);
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", 8000)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
+            server = StartServer("python3", "-m http.server 8000 --bind 127.0.0.1 --directory \"" + Path.Combine(RepoRoot, "stubs", "update-server") + "\"", 8000);
         }
 
         public void Dispose()
