@@ -42,7 +42,7 @@ namespace thermograph.Tests
             Assert.Equal(Vehicle, Get<TextBox>(frm, "tb_MachineName").Text);
             Assert.Equal(chart.Page.Count, Get<TrackBar>(frm, "trackChart").Maximum);
 
-            Call(frm, "cursorTool1_Change", chart, new CursorChangeEventArgs(0.5, 0));
+            Call(frm, "cursorTool1_Change", chart, new CursorChangeEventArgs(0.5));
             Assert.Equal("분석일 : 2026-03-01        단말기번호 : " + Vehicle + "     1채널 : -17.5 ℃     2채널 : 04.5 ℃ ", chart.Header.Text);
 
             ReportTests.MachineSet(Vehicle, "T");
