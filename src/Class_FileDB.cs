@@ -45,6 +45,7 @@ namespace thermograph
             // 設定ファイル読込み
             if (File.Exists(strfilename))
             {
+                UintFileMacCnt = 0;
                 FileStream fsr = new FileStream(strfilename.ToString(),
                         FileMode.Open, FileAccess.Read);
                 try
@@ -73,9 +74,7 @@ namespace thermograph
                         bt[0] = b[12];
                         strCoefficient = en.GetString(bt);
                         string[] strAryTmp = { strDocumentID, strCoefficient };
-                        // The count is not reset, so calling this again on the same instance
-                        // appends after earlier entries. A file with more than 1000 entry rows
-                        // overflows AryFileMac.
+                        // A file with more than 1000 entry rows overflows AryFileMac.
                         AryFileMac[UintFileMacCnt++] = strAryTmp;
                     }
 

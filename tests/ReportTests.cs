@@ -11,7 +11,7 @@ namespace thermograph.Tests
     {
         const string Vehicle = "TRUCK0000001";
 
-        static Form_Report Open()
+        internal static Form_Report Open()
         {
             Form_Report frm = new Form_Report();
             frm.Show();
@@ -19,7 +19,7 @@ namespace thermograph.Tests
             return frm;
         }
 
-        static string[][] Click(Form_Report frm)
+        internal static string[][] Click(Form_Report frm)
         {
             ListView list = Get<ListView>(frm, "Lv_List");
             list.Items[0].Selected = true;
@@ -75,6 +75,18 @@ namespace thermograph.Tests
             rows = Click(frm);
             Assert.Equal(new[] { "08:00", "+04.0", "-18.0", "", "" }, rows[0]);
             Assert.Equal("설정정보 반영", Get<Label>(frm, "LB_MSG").Text);
+        }
+
+        [Fact]
+        public void EveryClickReadsTheSavedVehiclesAfresh()
+        {
+            ResetInstall();
+            WriteDtt(Vehicle, "20260301", new[] { 8, 0, -180, 40 });
+            MachineSet(Vehicle, "T");
+            Form_Report frm = Open();
+            Click(frm);
+            Click(frm);
+            Assert.Single(Get<Class_FileDB>(frm, "classFD").LoadSetFile());
         }
 
         [Fact]
