@@ -343,8 +343,8 @@ namespace thermograph {
         /// Interpolates linearly at xvalue between the first point in the range whose X exceeds
         /// xvalue and the point before it. The index is clamped to 1..Count-1, so a cursor before
         /// the first point or past the last one extrapolates from the first or last two points. For
-        /// example, (10, -18.0) and (11, -17.0) at 10.5 give -17.5. An empty series, or two points
-        /// with the same X, gives 0.
+        /// example, (10, -18.0) and (11, -17.0) at 10.5 give -17.5. A series of fewer than two
+        /// points, or two points with the same X, gives 0.
         /// </summary>
         double InterpolateLineSeries(Steema.TeeChart.Styles.Custom series, int firstindex, int lastindex, double xvalue) {
             int index = firstindex;
@@ -359,7 +359,7 @@ namespace thermograph {
                 index = 1;
             else if (index >= series.Count)
                 index = series.Count - 1;
-            if (series.Count > 0) {
+            if (series.Count > 1) {
                 var denominator = series.XValues[index] - series.XValues[index - 1];
                 var v = series.YValues[index] - series.YValues[index - 1];
                 if (denominator != 0.0)
@@ -700,11 +700,14 @@ namespace thermograph {
                             }
 
                             // The slot is HH × 60 + MM, so 17:50 goes to slot 1070. Records whose
-                            // hour and minute are both 0xFF hold no reading and are dropped below,
-                            // as is any other time that maps to slot 1440 or more. The spike
-                            // filter above still sees those records before they are dropped.
+                            // hour and minute are both 0xFF hold no reading and are skipped here,
+                            // before the spike filter. Any other time that maps to slot 1440 or
+                            // more is dropped below.
                             HH = btData[3];                // data의 시
                             MM = btData[4];                // data의 분
+                            // 데이터 미기록(0xff) 예외처리를 위해 시간값 0xff,0xff 체크
+                            if (HH == 0xff && MM == 0xff)
+                                continue;
 
                             intScreenLine = HH * 60;            // 2014-09-21 17:50가 원하는 출력형이므로 
                             intScreenLine += MM;                // GTD 파일은 실제 60초마다 OUTPUT하는것은 
@@ -802,11 +805,7 @@ namespace thermograph {
                     
                             
                             #region  # 그래프값 임시저장! #
-                            // 데이터 미기록(0xff) 예외처리를 위해 시간값 0xff,0xff 체크
-                            if (btData[3] == 0xff && btData[4] == 0xff) {
-                            }
-
-                            else if (intScreenLine >= 1440) {    // 프로그램오류 예외 처리
+                            if (intScreenLine >= 1440) {    // 프로그램오류 예외 처리
                                 continue;
 
 

@@ -53,6 +53,37 @@ namespace thermograph.Tests
         }
 
         [Fact]
+        public void ADayWithOneReadingIsDrawn()
+        {
+            ResetInstall();
+            WriteDtt(Vehicle, "20260301", new[] { 12, 0, -180, 40 });
+            Form_ChartTee frm = Open();
+            TChart chart = Click(frm);
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(chart.Width, chart.Height))
+                chart.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, chart.Width, chart.Height));
+            Assert.Equal(new[] { -18.0 }, chart[0].YValues.Value.Take(chart[0].Count));
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void EmptyRecordsBeforeAGapDoNotMoveTheSmoothing()
+        {
+            ResetInstall();
+            int[][] morning = Enumerable.Range(0, 14).Select(m => new[] { 10, m, -180, 40 }).ToArray();
+            string path = WriteDtt(Vehicle, "20260301", morning);
+            System.IO.File.WriteAllBytes(path, System.IO.File.ReadAllBytes(path)
+                .Concat(Dtt(Vehicle, "20260301", new[] { 11, 0, -180, 40 }, new[] { 11, 1, -60, 40 }, new[] { 11, 2, -181, 40 })).ToArray());
+
+            TChart chart = Click(Open());
+            Form_Report report = ReportTests.Open();
+            double[] reported = ReportTests.Click(report).Skip(14).Select(r => double.Parse(r[1])).ToArray();
+
+            Assert.Equal(new[] { -18.0, -16.8, -18.1 }, reported);
+            Assert.Equal(reported, chart[0].YValues.Value.Skip(14).Take(3));
+            report.Dispose();
+        }
+
+        [Fact]
         public void ArrowsChangeTheDateAndPrintOpensThePreview()
         {
             ResetInstall();
