@@ -135,7 +135,8 @@ namespace thermograph
                     string UpdatePath = Application.StartupPath + "\\..\\Update\\" + UrlPath.Substring(UrlPath.LastIndexOf('/')+1);
                     try
                     {
-                        UptFileDownLoad(UrlPath, UpdatePath);
+                        if (!UptFileDownLoad(UrlPath, UpdatePath))
+                            continue;
                     }
                     catch
                     {

@@ -87,6 +87,17 @@ namespace thermograph.Tests
         }
 
         [Fact]
+        public void AFileTheServerLacksKeepsItsOldVersion()
+        {
+            ResetInstall();
+            // The server's list names thermograph.exe at ver 1, but its folder has no such file.
+            SetConf("/Version/List/thermograph.exe/@ver", "0");
+            Assert.Contains("파일을 내려받는 중 오류가 발생하였습니다.", Update());
+            Assert.Equal("0", Conf("/Version/List/thermograph.exe/@ver"));
+            Assert.Equal("2", Conf("/Version/List/readme.txt/@ver"));
+        }
+
+        [Fact]
         public void UpdateSaysSoWhenTheServerCannotBeReachedOrNothingIsNewer()
         {
             ResetInstall();
