@@ -120,6 +120,7 @@ namespace thermograph
         private void ShowTabForm(Form frm)
         {
             frm.MdiParent = this;
+            frm.FormClosed += TabForm_FormClosed;
             try
             {
                 frm.Show();
@@ -138,6 +139,18 @@ namespace thermograph
             Form frm = tabForms.SelectedTab.Tag as Form;
             if (frm != null && frm != ActiveMdiChild)
                 frm.Activate();
+        }
+
+        /// <summary>
+        /// 화면이 닫힌 뒤 앞에 나온 화면에는 Activated가 오지 않으므로, 그 화면의 탭을 선택한다.
+        /// </summary>
+        private void TabForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            foreach (TabPage tabPag in tabForms.TabPages)
+            {
+                if (tabPag.Tag == ActiveMdiChild)
+                    tabForms.SelectedTab = tabPag;
+            }
         }
 
         /// <summary>

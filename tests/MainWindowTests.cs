@@ -64,19 +64,25 @@ namespace thermograph.Tests
             Application.OpenForms.OfType<Form_Parent>().Single().Close();
         }
 
-        [Fact]
-        public void MenuOpensEachScreenInItsOwnTabAndClosingAScreenRemovesItsTab()
+        /// <summary>Opens the main window of a registered account and clicks the menus in order.</summary>
+        static Form_Parent OpenScreens(out TabControl tabs, params string[] menus)
         {
             ResetInstall();
             Register();
             System.IO.Directory.CreateDirectory(Data);
             Form_Parent parent = new Form_Parent();
             parent.Show();
-            TabControl tabs = Get<TabControl>(parent, "tabForms");
+            tabs = Get<TabControl>(parent, "tabForms");
+            foreach (string menu in menus)
+                Call(parent, menu, parent, EventArgs.Empty);
+            return parent;
+        }
 
-            Call(parent, "MenuChart_Click", parent, EventArgs.Empty);
-            Call(parent, "MenuCruz_Click", parent, EventArgs.Empty);
-            Call(parent, "MenuReport_Click", parent, EventArgs.Empty);
+        [Fact]
+        public void MenuOpensEachScreenInItsOwnTabAndClosingAScreenRemovesItsTab()
+        {
+            TabControl tabs;
+            Form_Parent parent = OpenScreens(out tabs, "MenuChart_Click", "MenuCruz_Click", "MenuReport_Click");
             Assert.Equal(new[] { "분석그래프", "경로데이터 모니터링", "온도보고서" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
             Assert.True(tabs.Visible);
             Assert.Equal(3, parent.MdiChildren.Length);
@@ -100,6 +106,19 @@ namespace thermograph.Tests
 
             Assert.Equal(new[] { "온도채널 설정" }, Messages(() => Call(parent, "MenuCHSET_Click", parent, EventArgs.Empty)));
             Assert.Single(Messages(() => Call(parent, "MenuDataCollect_Click", parent, EventArgs.Empty)));
+            parent.Close();
+        }
+
+        [Fact]
+        public void AfterAScreenClosesTheSelectedTabIsTheScreenInFront()
+        {
+            TabControl tabs;
+            Form_Parent parent = OpenScreens(out tabs, "MenuReport_Click", "MenuCruz_Click", "MenuChart_Click");
+            tabs.SelectedIndex = 0;
+            Form_Report report = parent.MdiChildren.OfType<Form_Report>().Single();
+            Call(report, "Btn_Close_Click", report, EventArgs.Empty);
+            Application.DoEvents();
+            Assert.Same(parent.ActiveMdiChild, tabs.SelectedTab.Tag);
             parent.Close();
         }
     }
