@@ -215,14 +215,14 @@ namespace thermograph
             double _dblRET = 0;
             strTmp2 = "";
             strTmp = string.Format("{0:00.0}", System.Math.Abs(_dbl));
-            // The sign is added by hand from the raw value. Negative raws add 33 to their
-            // magnitude before scaling, so 0xFFF6 gives (10 + 33) / 10, shown as "-04.3".
+            // The sign is added by hand from the result. Negative raws add 33 to the signed
+            // value before scaling, so 0xFFF6 gives (-10 + 33) / 10, shown as "+02.3".
             if (_dbl > 32767.0)
             {
                 _dbl = _dblTmp - _dbl;
-                _dblRET = _dbl + 33.0;
+                _dblRET = 33.0 - _dbl;
                 _dblRET = _dblRET / 10.0;
-                strRET = "-" + string.Format("{0:00.0}", System.Math.Abs(_dblRET));
+                strRET = (_dblRET < 0 ? "-" : "+") + string.Format("{0:00.0}", System.Math.Abs(_dblRET));
             }
             else
             {
@@ -247,19 +247,19 @@ namespace thermograph
             if (_dbl > 32767.0)
             {
                 _dbl = _dblTmp - _dbl;
-                _dblRET = _dbl - 33.0;
+                _dblRET = _dbl + 33.0;
                 _dblRET = _dblRET / 10.0;
-                // On the negative branch, 33 is subtracted from the magnitude, so small negatives
-                // flip in magnitude. For example, 0xFFF6 gives |10 - 33| / 10, shown as "-02.3".
+                // On the negative branch, subtracting 33 from the signed value adds it to the
+                // magnitude. For example, 0xFFF6 gives (10 + 33) / 10, shown as "-04.3".
                 strRET = "-" + string.Format("{0:00.0}", System.Math.Abs(_dblRET));
             }
             else
             {
-                // On the positive branch the result can go below zero while still carrying a "+"
-                // sign. For example, 0x000A gives "+-02.3".
+                // On the positive branch the result can go below zero and then takes a "-" sign.
+                // For example, 0x000A gives "-02.3".
                 _dblRET = _dbl - 33.0;
                 _dblRET = _dblRET / 10.0;
-                strRET = "+" + string.Format("{0:00.0}", _dblRET);
+                strRET = (_dblRET < 0 ? "-" : "+") + string.Format("{0:00.0}", System.Math.Abs(_dblRET));
             }
             return strRET;
         }
