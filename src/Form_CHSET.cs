@@ -86,9 +86,10 @@ namespace thermograph
             mchkDir += "\\..\\DATA\\";
 
            
-            System.IO.FileInfo[] RlstFiles = null;
+            System.IO.FileInfo[] RlstFiles = new System.IO.FileInfo[0];
             System.IO.DirectoryInfo RDI = new System.IO.DirectoryInfo(mchkDir);
-            RlstFiles = RDI.GetFiles("*.dtt", System.IO.SearchOption.AllDirectories);
+            // Without a DATA folder no vehicle is found.
+            if (RDI.Exists) RlstFiles = RDI.GetFiles("*.dtt", System.IO.SearchOption.AllDirectories);
 
             for (int i1 = 0; i1 < RlstFiles.Length; i1++)
             {
@@ -426,15 +427,15 @@ namespace thermograph
             {
                 sMac = item.SubItems[0].Text;
                 sVal = item.SubItems[1].Text;
-                // Ids of 7 characters or fewer get a "####" prefix. Each entry is then the id
-                // bytes followed by the setting letter and three 0xff bytes.
-                if (sMac.Length > 7)
+                // Ids shorter than 12 bytes get a "#" prefix up to 12 bytes. Each entry is then the
+                // id bytes followed by the setting letter and three 0xff bytes.
+                if (en11.GetByteCount(sMac) > 11)
                 {
                     buff = en11.GetBytes(sMac + sVal);
                 }
                 else
                 {
-                    buff = en11.GetBytes("####" + sMac + sVal);
+                    buff = en11.GetBytes(new string('#', 12 - en11.GetByteCount(sMac)) + sMac + sVal);
                 }
 
                 for (int k = 0; k < buff.Length; k++)
@@ -451,11 +452,12 @@ namespace thermograph
             mchkDir = Application.StartupPath;
             string filePath = mchkDir + "\\MACHINESET.SET";
 
+            FileStream WrKeyFile = null;
             try
             {
                 // FileMode.Create replaces the whole file, so any vehicle not in the list is
                 // dropped.
-                FileStream WrKeyFile = new FileStream(filePath.ToString(), FileMode.Create, FileAccess.Write);
+                WrKeyFile = new FileStream(filePath.ToString(), FileMode.Create, FileAccess.Write);
 
                 BinaryWriter WrKeybinary = new BinaryWriter(WrKeyFile);
 
@@ -500,6 +502,10 @@ namespace thermograph
             catch
             {
                 MessageBox.Show("알 수 없는 이유로 저장되지 않았습니다. \r\n프로그램 재시작후 다시 시도해보세요.", "저장안됨", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (WrKeyFile != null) WrKeyFile.Close();
             }
         }
     }

@@ -87,7 +87,11 @@ namespace thermograph
 				if(fi[i] !=null)
 				{
 					if (fi[i].Name.Substring(0,4).ToString() == "OLD_")
+					{
+						// Kept out of the final delete, too.
+						fi2[i] = null;
 						continue;
+					}
 
 					if (fi[i].Name.Split('-').Length==5)
 					{	
@@ -100,7 +104,7 @@ namespace thermograph
 							if (fi[j]!=null)
 							{
 								fileNameOri = fi[j].Name.ToString();
-								if (fileName == fileNameOri.Substring(0, fileName.Length))
+								if (fileNameOri.StartsWith(fileName, StringComparison.Ordinal))
 								{
 									strFiles[fileCnt] = fi[j].FullName.ToString();
 									fileCnt++;
@@ -377,9 +381,10 @@ namespace thermograph
             string fullpath = string.Empty;  // 폴더경로
 
             fullpath = edFilePath.Text;
-            DirectoryInfo dir = new DirectoryInfo(fullpath);
-            FileInfo[] fi = null;
-            fi = dir.GetFiles("*.DTT", SearchOption.AllDirectories);
+            FileInfo[] fi = new FileInfo[0];
+            // With no folder chosen, or one that doesn't exist, there are no files to collect.
+            if (Directory.Exists(fullpath))
+                fi = new DirectoryInfo(fullpath).GetFiles("*.DTT", SearchOption.AllDirectories);
 
             string path = Application.StartupPath;  // .exe가 있는 위치
             Directory.CreateDirectory(path + "\\..\\DATA");  // DATA폴더생성

@@ -33,6 +33,10 @@ namespace thermograph.Tests
             Get<TextBox>(frm, "edFilePath").Text = source;
             Assert.Equal(new[] { "파일이 없어 분석할 수 없습니다." }, Messages(() => Call(frm, "btnCollect_Click", frm, EventArgs.Empty)));
             Assert.Equal("파일없음", Get<Label>(frm, "stStatus").Text);
+
+            // Collecting before a folder is chosen finds no files too.
+            frm = new Form_DataCollect_1();
+            Assert.Equal(new[] { "파일이 없어 분석할 수 없습니다." }, Messages(() => Call(frm, "btnCollect_Click", frm, EventArgs.Empty)));
         }
 
         static Form_CHSET Open()
@@ -48,24 +52,28 @@ namespace thermograph.Tests
             ResetInstall();
             WriteDtt(Vehicle, "20260301");
             WriteDtt(Vehicle, "20260302");
-            WriteDtt("TRUCK0000002", "20260302");
+            WriteDtt("TRUCK002", "20260302");
             Form_CHSET frm = Open();
 
             Call(frm, "BTN_FindMachine_Click", frm, EventArgs.Empty);
             ListView vehicles = Get<ListView>(frm, "Lv_List");
-            Assert.Equal(new[] { Vehicle, "TRUCK0000002" }, Array.ConvertAll(Rows(vehicles), r => r[0]));
+            Assert.Equal(new[] { Vehicle, "TRUCK002" }, Array.ConvertAll(Rows(vehicles), r => r[0]));
             vehicles.Items[0].Selected = true;
             Call(frm, "Lv_List_MouseClick", vehicles, null);
             Assert.Equal(Vehicle, Get<TextBox>(frm, "TB_MACHINE").Text);
             Get<RadioButton>(frm, "RB_TWIST").Checked = true;
             Call(frm, "BTN_SAVE_Click", frm, EventArgs.Empty);
             Assert.Equal(new[] { Vehicle, "T" }, Rows(Get<ListView>(frm, "lv_DetailInf"))[0]);
+            // An id shorter than twelve bytes still fills one 16-byte row of the file.
+            Get<TextBox>(frm, "TB_MACHINE").Text = "TRUCK002";
+            Get<RadioButton>(frm, "RB_BASIC").Checked = true;
+            Call(frm, "BTN_SAVE_Click", frm, EventArgs.Empty);
 
             Assert.Equal(new[] { "저장이 완료되었습니다.\r\n 프로그램 재시작 후에 적용됩니다." }, Messages(() => Call(frm, "BTN_DEL_Click", frm, EventArgs.Empty)));
 
             frm = Open();
-            Assert.Equal(new[] { new[] { Vehicle, "T" } }, Rows(Get<ListView>(frm, "lv_DetailInf")));
-            Assert.Equal("정보 : 1개의 차량정보가 설정되어 있습니다.", Get<Label>(frm, "LB_MSG").Text);
+            Assert.Equal(new[] { new[] { Vehicle, "T" }, new[] { "TRUCK002", "A" } }, Rows(Get<ListView>(frm, "lv_DetailInf")));
+            Assert.Equal("정보 : 2개의 차량정보가 설정되어 있습니다.", Get<Label>(frm, "LB_MSG").Text);
 
             // Registering the same vehicle again changes its setting in place.
             Get<TextBox>(frm, "TB_MACHINE").Text = Vehicle;
@@ -74,7 +82,7 @@ namespace thermograph.Tests
             Messages(() => Call(frm, "BTN_DEL_Click", frm, EventArgs.Empty));
             Class_FileDB fileDB = new Class_FileDB();
             string[][] settings = fileDB.LoadSetFile();
-            Assert.Equal(new[] { new[] { Vehicle, "A" } }, settings);
+            Assert.Equal(new[] { new[] { Vehicle, "A" }, new[] { "TRUCK002", "A" } }, settings);
             Assert.Equal("A", fileDB.FileDBSearCh(settings, Vehicle));
             Assert.Equal("", fileDB.FileDBSearCh(settings, "TRUCK0000002"));
         }
