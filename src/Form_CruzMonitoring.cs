@@ -97,6 +97,8 @@ namespace thermograph
             listView1.SmallImageList = iml;
            
             label5.Text = "";
+            // Lists the vehicles of the picker's first date, which raises no ValueChanged.
+            dtStartDt_ValueChanged(dtStartDt, EventArgs.Empty);
             // Runs last, because a failed account read closes the form and nothing after it should
             // be needed.
             FileLoad();
@@ -226,8 +228,9 @@ namespace thermograph
                 for (int i = 0; i < fi.Length; i++)
                 {
                     strTmp = fi[i].Name.ToString().Split('-');
-                    // A matching name with no '-' throws here. A second part shorter than 4
-                    // characters also throws.
+                    // A matching name with no '-' is skipped. A second part shorter than 4
+                    // characters throws.
+                    if (strTmp.Length < 2) continue;
                     string[] str = { strTmp[1].Substring(0, strTmp[1].Length - 4) };
 
 
@@ -688,8 +691,8 @@ namespace thermograph
       
 
         /// <summary>
-        /// Opens the first file in the chosen date's folder whose name contains the selected
-        /// vehicle. With nothing selected, the pattern becomes "**", which matches any file.
+        /// Opens the first file in the chosen date's folder named "&lt;date&gt;-&lt;selected
+        /// vehicle&gt;.&lt;extension&gt;", so another vehicle whose number contains it is not taken.
         /// </summary>
         private void DataLoadMap()
         {
@@ -705,7 +708,7 @@ namespace thermograph
             }
             string path = Application.StartupPath;
             DirectoryInfo dir = new DirectoryInfo(path.ToString() + "\\..\\DATA\\" + dtChangeDt );
-            FileInfo[] fi = dir.GetFiles("*" + _stTmLoc + "*", SearchOption.AllDirectories);
+            FileInfo[] fi = dir.GetFiles("*-" + _stTmLoc + ".*", SearchOption.AllDirectories);
             if (fi.Length != 0)
             {
                 DTT_DataLoad(fi[0].FullName.ToString());
@@ -976,8 +979,9 @@ namespace thermograph
                             }
 
                             // Only points with latitude 33-38 and longitude 123-131, by their
-                            // leading digits, go to the map. The list row is added regardless.
-                            if (_TmGpsY.Length >= 9 || _TmGpsX.ToString().Length >= 9)
+                            // leading digits, go to the map, so both must be real coordinates. The
+                            // list row is added regardless.
+                            if (_TmGpsY.Length >= 9 && _TmGpsX.ToString().Length >= 9)
                             {
 
                                 // 범위 체크
@@ -1005,8 +1009,8 @@ namespace thermograph
                }
                 finally
                 {
-                    // Closes the stream even when decoding throws. The outer catch then discards
-                    // the error.
+                    // Closes the stream even when decoding throws. The outer catch then reports
+                    // the error; the rows read before it stay listed.
                     if (fs != null) ((IDisposable)fs).Dispose();
 
                 }
@@ -1016,7 +1020,7 @@ namespace thermograph
             }
             catch
             {
-
+                MessageBox.Show("파일을 읽는 중 오류가 발생하였습니다.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             
             //--------지도에 입력할 데이터 처리

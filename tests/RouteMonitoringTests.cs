@@ -43,13 +43,17 @@ namespace thermograph.Tests
         {
             ResetInstall();
             MainWindowTests.Register();
-            WriteDtt(Vehicle, "20260301", new[] { 8, 0, -180, 40 }, new[] { 8, 1, 50, 40 }, new[] { 8, 2, -170, 45 });
+            string path = WriteDtt(Vehicle, "20260301", new[] { 8, 0, -180, 40 }, new[] { 8, 1, 50, 40 }, new[] { 8, 2, -170, 45 });
+            // The second minute has no longitude (filler bytes).
+            byte[] dtt = System.IO.File.ReadAllBytes(path);
+            for (int b = 7; b < 11; b++) dtt[128 + 32 + b] = 0xFF;
+            System.IO.File.WriteAllBytes(path, dtt);
             Form_CruzMonitoring frm = Open();
             Assert.Equal(new[] { new[] { Vehicle } }, Rows(Get<ListView>(frm, "LV_Grid")));
 
             string[][] rows = Click(frm);
             Assert.Equal(new[] { "08:00", "-18.0", "+04.0", "", "", "127.123456 37.512345" }, rows[0]);
-            Assert.Equal(new[] { "08:01", "-16.8", "+04.0" }, rows[1].Take(3));
+            Assert.Equal(new[] { "08:01", "-16.8", "+04.0", "", "", "0 37.512345" }, rows[1]);
             Assert.Equal(new[] { "08:02", "-17.0", "+04.5" }, rows[2].Take(3));
             Assert.Equal(Vehicle, Get<TextBox>(frm, "textBox1").Text);
             Assert.Equal("2026년03월01일", Get<TextBox>(frm, "TB_VehcleDate").Text);
