@@ -109,7 +109,7 @@ namespace thermograph {
         /// <summary>
         /// Relists DATA\&lt;yyyyMMdd&gt;, showing for each file the text after the first '-' minus
         /// its last four characters, so "&lt;date&gt;-XXXX.G3T" shows "XXXX". A file name without
-        /// '-' throws here.
+        /// '-' is skipped.
         /// </summary>
         private void dtStartDt_ValueChanged(object sender, EventArgs e) {
             Lv_List.Items.Clear();                                                      // 단말기간의 날짜 변경시  리스트 초기화
@@ -127,6 +127,7 @@ namespace thermograph {
                 string[] strName;
                 for (int i = 0; i < fi.Length; i++) {
                     strName = fi[i].Name.ToString().Split('-');
+                    if (strName.Length < 2) continue;
                     string[] strArray = new string[] { strName[1].Substring(0, strName[1].Length - 4) };
                     ListViewItem listViewItem = new ListViewItem(strArray);
                     Lv_List.Items.Add(listViewItem);
@@ -496,6 +497,12 @@ namespace thermograph {
             Image printImage = Image.FromFile(_StrImgPath);
 
             e.Graphics.DrawImage(printImage, returnRectangle); //이미지 를 그려준다.
+            printImage.Dispose();
+            pen.Dispose();
+            myFont.Dispose();
+            myFont1.Dispose();
+            myFont2.Dispose();
+            myFont3.Dispose();
 
         }
 
@@ -549,6 +556,9 @@ namespace thermograph {
                         string strTime = Convert.ToString(HH).PadLeft(2, '0') + Convert.ToString(MM).PadLeft(2, '0');
                         intScreenLine = HH * 60;
                         intScreenLine += MM;
+                        // A block with no reading (0xFF time) has no minute slot.
+                        if (intScreenLine >= 1440)
+                            continue;
                         string HexTmp1 = BitConverter.ToString(bt1).Replace("-", "");
 
 
@@ -610,6 +620,8 @@ namespace thermograph {
 
             string strAppPath = Application.StartupPath;
             DirectoryInfo di = new DirectoryInfo(strAppPath.ToString() + @"\..\DATA\" + dt);
+            // An entry listed on load may have no folder for the picked date: nothing is loaded.
+            if (!di.Exists) return;
             FileInfo[] arrfi = di.GetFiles("*" + strItem + "*", SearchOption.AllDirectories);
             if (arrfi.Length != 0) {
                 DTT_DataLoad(arrfi[0].FullName.ToString());            //그래프작성 파일 파싱      

@@ -189,7 +189,8 @@ namespace thermograph
 		        {
 		            strFN = fif[i].Name.ToString().Split('-');
 		            // Keeps the text between the first '-' and the last four characters. Example:
-		            // "20190101-ABC.dtt" gives "ABC". A name without '-' throws.
+		            // "20190101-ABC.dtt" gives "ABC". A name without '-' is skipped.
+		            if (strFN.Length < 2) continue;
 		            string[] LVList11 = { strFN[1].Substring(0, strFN[1].Length - 4) };
 		            ListViewItem lvtitem10 = new ListViewItem(LVList11);
 		            Lv_List.Items.Add(lvtitem10);
@@ -333,40 +334,45 @@ namespace thermograph
             string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strFN2.ToString() + ";Extended Properties='Excel 8.0;HDR=No'";
             OleDbConnection OLEDBcon = new OleDbConnection(strCon);
             OLEDBcon.Open();
-            OleDbCommand      cmd = new OleDbCommand("SELECT * FROM [Sheet1$]", OLEDBcon);
-
-            OleDbDataAdapter oda = new OleDbDataAdapter(cmd);
-            DataSet ds = new DataSet();
-            oda.Fill(ds);
-
-            string aaa = "번호,차량번호,운전자이름,근무시작일자,근무시작시간,근무종료일시, 근무종료시간";
-            string[] entlist14l = aaa.Split(',');
-            for (int i = 0; i < 7; i++)
+            try
             {
-                // Writes the seven labels into row 4, columns A to G, one per column.
-                cmd = new OleDbCommand("UPDATE [Sheet1$A4:G4] SET F" + Convert.ToString(i + 1) + "='" + entlist14l[i].ToString() + "'", OLEDBcon);
-                cmd.ExecuteNonQuery();
-            }
-            
-            string[] s = new string[40];
-            //한줄쓰기
-            if (Lv_AnalData.Items.Count > 0)
-            {
-                for (int j = 0; j < Lv_AnalData.Items.Count; j++)
+                OleDbCommand      cmd = new OleDbCommand("SELECT * FROM [Sheet1$]", OLEDBcon);
+
+                OleDbDataAdapter oda = new OleDbDataAdapter(cmd);
+                DataSet ds = new DataSet();
+                oda.Fill(ds);
+
+                string aaa = "번호,차량번호,운전자이름,근무시작일자,근무시작시간,근무종료일시, 근무종료시간";
+                string[] entlist14l = aaa.Split(',');
+                for (int i = 0; i < 7; i++)
                 {
-                    s[0] = Lv_AnalData.Items[j].SubItems[0].Text;
-                    s[1] = Lv_AnalData.Items[j].SubItems[1].Text;
-                    s[2] = Lv_AnalData.Items[j].SubItems[2].Text;
-
-                    cmd = new OleDbCommand("INSERT INTO [Sheet1$](F1,F2,F3,F4,F5,F6,F7) VALUES (?,?,?)", OLEDBcon);
-                    cmd.Parameters.AddWithValue("@p1", s[0].ToString());
-                    cmd.Parameters.AddWithValue("@p2", s[1].ToString());
-                    cmd.Parameters.AddWithValue("@p3", s[2].ToString());
+                    // Writes the seven labels into row 4, columns A to G, one per column.
+                    cmd = new OleDbCommand("UPDATE [Sheet1$A4:G4] SET F" + Convert.ToString(i + 1) + "='" + entlist14l[i].ToString() + "'", OLEDBcon);
                     cmd.ExecuteNonQuery();
                 }
-            }
+            
+                string[] s = new string[40];
+                //한줄쓰기
+                if (Lv_AnalData.Items.Count > 0)
+                {
+                    for (int j = 0; j < Lv_AnalData.Items.Count; j++)
+                    {
+                        s[0] = Lv_AnalData.Items[j].SubItems[0].Text;
+                        s[1] = Lv_AnalData.Items[j].SubItems[1].Text;
+                        s[2] = Lv_AnalData.Items[j].SubItems[2].Text;
 
-            OLEDBcon.Close();
+                        cmd = new OleDbCommand("INSERT INTO [Sheet1$](F1,F2,F3) VALUES (?,?,?)", OLEDBcon);
+                        cmd.Parameters.AddWithValue("@p1", s[0].ToString());
+                        cmd.Parameters.AddWithValue("@p2", s[1].ToString());
+                        cmd.Parameters.AddWithValue("@p3", s[2].ToString());
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            finally
+            {
+                OLEDBcon.Close();
+            }
         }
 
 		
@@ -686,8 +692,10 @@ namespace thermograph
 
 		    
 		    string strFN = Application.StartupPath;
-		    // The date folder must exist, because GetFiles throws if it does not.
+		    // Without a date folder (an entry listed on load from elsewhere in DATA) nothing is
+		    // loaded.
 		    DirectoryInfo di = new DirectoryInfo(strFN.ToString() + @"\..\DATA\" + strDate);
+		    if (!di.Exists) return;
 		    FileInfo[] fi1chk = di.GetFiles("*" + strMtr + "*", SearchOption.AllDirectories);
 		    if (fi1chk.Length > 0)
 		    {
@@ -937,6 +945,7 @@ namespace thermograph
             }
             catch
             {
+                MessageBox.Show("파일을 읽는 중 오류가 발생하였습니다.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             if (_strColnum1 == "T")
