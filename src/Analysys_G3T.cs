@@ -266,6 +266,7 @@ namespace thermograph
                 finally
                 {
                     if (fsr != null) ((IDisposable)fsr).Dispose();
+                    ((IDisposable)fsrw).Dispose();
                 }
             }
             catch

@@ -84,8 +84,6 @@ namespace thermograph
 
         private void bkFtp_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // 서버에러 뒤에도 수신완료가 오므로, 에러는 남겨 둔다.
-            if (StatusFtp.Text == "서버에러" && e.UserState.ToString() == "수신완료") return;
             StatusFtp.Text = e.UserState.ToString();
         }
 

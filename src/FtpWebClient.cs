@@ -33,6 +33,8 @@ namespace thermograph
 
             System.Threading.Thread.Sleep(1000);
 
+            bool bError = false;
+            StreamReader reader = null;
             try
             {
                 if (!Directory.Exists(strRootPath + "\\" + _strType + "\\" + strDate))
@@ -46,7 +48,6 @@ namespace thermograph
                 request.Method = "NLST";
 
                 //& == encoding == &
-                StreamReader reader;
                 if (_strEncoding == "U")
                 {
                     reader = new StreamReader(request.GetResponse().GetResponseStream());
@@ -109,6 +110,7 @@ namespace thermograph
                         catch (Exception e)
                         {
                             string strOk = e.Message.ToString();
+                            bError = true;
                         }
                         finally
                         {
@@ -128,13 +130,13 @@ namespace thermograph
             }
             catch
             {
-                if (bkFtp != null)
-                    bkFtp.ReportProgress(0, "서버에러");
+                bError = true;
             }
             finally
             {
+                if (reader != null) reader.Close();
                 if (bkFtp != null)
-                    bkFtp.ReportProgress(0, "수신완료");
+                    bkFtp.ReportProgress(0, bError ? "서버에러" : "수신완료");
             }
         }
 

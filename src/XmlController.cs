@@ -40,7 +40,8 @@ namespace thermograph
 
             XmlNode xmlMdbNode = xmlRoot;
             string strNodePath = "/Mdb/" + strSheetName.ToUpper();
-            xmlMdbNode = xmlRoot.SelectSingleNode(strNodePath);
+            // A file that failed to load has no root, and gives an empty table like a missing sheet.
+            xmlMdbNode = xmlRoot == null ? null : xmlRoot.SelectSingleNode(strNodePath);
             DataTable dtSchema = new DataTable();
             if (xmlMdbNode != null)
             {

@@ -99,7 +99,7 @@ namespace thermograph.Tests
         }
 
         [Fact]
-        public void AnUnreachableServerIsReportedAsAServerError()
+        public void AnUnreachableServerOrAFileThatFailsIsReportedAsAServerError()
         {
             ResetInstall();
             string conf = Path.Combine(Root, "Conf", "AgentConfig.xml");
@@ -107,9 +107,30 @@ namespace thermograph.Tests
 
             List<string> progress = new List<string>();
             Form_Parent parent = Download(progress);
-            Assert.Equal(new[] { "수신준비", "서버에러", "수신완료" }, progress);
+            Assert.Equal(new[] { "수신준비", "서버에러" }, progress);
             Assert.Equal("서버에러", Get<ToolStripStatusLabel>(parent, "StatusFtp").Text);
             Assert.Equal("0개 파일 변환", Get<ToolStripStatusLabel>(parent, "StatusConvert").Text);
+
+            // The server lists a folder named like a recorder file, which can't be fetched; the file
+            // beside it is still downloaded and converted.
+            ResetInstall();
+            string today = DateTime.Now.ToString("yyyyMMdd");
+            string remote = Path.Combine(FtpServer.FtpRoot, "TDAT", today);
+            string broken = Path.Combine(remote, "TDAT" + today.Substring(2) + "-BROKEN.bin");
+            Directory.CreateDirectory(broken);
+            File.WriteAllBytes(Path.Combine(remote, "TDAT" + today.Substring(2) + "-" + Vehicle + ".bin"), BinBlock(today, 9, new[] { 5, 9, -180, 40 }));
+            try
+            {
+                progress.Clear();
+                parent = Download(progress);
+                Assert.Equal("서버에러", progress.Last());
+                Assert.Equal("서버에러", Get<ToolStripStatusLabel>(parent, "StatusFtp").Text);
+                Assert.Equal("1개 파일 변환", Get<ToolStripStatusLabel>(parent, "StatusConvert").Text);
+            }
+            finally
+            {
+                Directory.Delete(broken);
+            }
         }
 
         [Fact]
