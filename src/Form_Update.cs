@@ -95,6 +95,10 @@ namespace thermograph
                 this.Invoke(mt, new object[] { true });
                 return;
             }
+            finally
+            {
+                client.Dispose();
+            }
             
 
             XmlDocument DownLoadedVersionXml = new XmlDocument();
@@ -115,6 +119,12 @@ namespace thermograph
 
             DataTable UpdateList = null;
             UpdateList = CheckVersion();
+            // A failed check has shown its error: nothing is updated or recorded.
+            if (UpdateList == null)
+            {
+                this.Invoke(mt, new object[] { true });
+                return;
+            }
             if (UpdateList.Rows.Count == 0)
             {
                 MessageBox.Show("최신 버전입니다. 업데이트 대상이 없습니다.");
@@ -254,6 +264,7 @@ namespace thermograph
             catch (Exception ex)
             {
                 MessageBox.Show("버전 체크 중 오류가 발생하였습니다.\r\n" + ex.Message);
+                UpdateList = null;
             }
             finally
             {
@@ -378,6 +389,7 @@ namespace thermograph
            catch
            {
                MessageBox.Show(strExtName + " 업데이트 중 오류가 발생하였습니다.");
+               return false;
            }
            updatedXml.Save(updatePath);
        
@@ -609,6 +621,8 @@ namespace thermograph
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                MessageBox.Show("업데이트 중 오류가 발생하였습니다.\r\n" + e.Error.Message);
             CloseTrusUpdate();
 
            
@@ -621,8 +635,8 @@ namespace thermograph
 
         private void Form_Update_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Dispose(false);
-            Close();
+            // The form is closing already: closing or disposing it again here would re-enter
+            // this event.
         }
 
         public delegate void dgSetBtn(bool boolEnable);
