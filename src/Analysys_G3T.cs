@@ -93,8 +93,8 @@ namespace thermograph
                             _btTmp2[0] = _BTBytes[123];
                             _BTByteBody = br.ReadBytes(1920);
 
-                            int _intTime = System.Convert.ToInt32(_btTime[0]);
-                            int _minTime = System.Convert.ToInt32(_btTime[1]);
+                            int _intTime = _btTime[0];
+                            int _minTime = _btTime[1];
 
                             //1分ごとのデータ格納処理
                             mintrbuff = MinByeInit();
@@ -265,8 +265,8 @@ namespace thermograph
                 }
                 finally
                 {
-                    if (fsr != null) ((IDisposable)fsr).Dispose();
-                    ((IDisposable)fsrw).Dispose();
+                    if (fsr != null) fsr.Dispose();
+                    fsrw.Dispose();
                 }
             }
             catch

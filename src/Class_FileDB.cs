@@ -83,7 +83,7 @@ namespace thermograph
                 }
                 finally
                 {
-                    if (fsr != null) ((IDisposable)fsr).Dispose();
+                    if (fsr != null) fsr.Dispose();
                 }
             }
             else //***設定ファイルが無い時

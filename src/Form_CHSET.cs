@@ -250,7 +250,7 @@ namespace thermograph
                 }
                 finally
                 {
-                    if (RdKeyFile != null) ((IDisposable)RdKeyFile).Dispose();
+                    if (RdKeyFile != null) RdKeyFile.Dispose();
                 }
             }
 

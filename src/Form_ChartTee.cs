@@ -760,7 +760,7 @@ namespace thermograph {
                                 #region     == 온도 폭 6도 이상 OR -6도 이하 튀는 현상 제외==
                                 if ((Itbfor1ch - x1 > 6) || (Itbfor1ch - x1 < -6)) {
                                     if (Itbfor1ch < x1) {
-                                        ax = Convert.ToDouble(Itbfor1ch);
+                                        ax = Itbfor1ch;
                                         ax += 1.2;
                                         // A result of exactly 0 takes the else branch and is
                                         // written "-00.0", which still converts to 0 when charted.
@@ -771,7 +771,7 @@ namespace thermograph {
                                         Itbfor1ch = ax;
                                     }
                                     else if (Itbfor1ch > x1) {
-                                        ax = Convert.ToDouble(Itbfor1ch);
+                                        ax = Itbfor1ch;
                                         ax += -1.2;
 
                                         if (ax > 0)
@@ -788,7 +788,7 @@ namespace thermograph {
 
                                 if ((Itbfor2ch - x2 > 6) || (Itbfor2ch - x2 < -6)) {
                                     if (Itbfor2ch < x2) {
-                                        ax = Convert.ToDouble(Itbfor2ch);
+                                        ax = Itbfor2ch;
                                         ax += 1.2;
                                         if (ax > 0)
                                             strHex2 = "+" + string.Format("{0:00.0}", Math.Abs(ax));
@@ -797,7 +797,7 @@ namespace thermograph {
                                         Itbfor2ch = ax;
                                     }
                                     else {
-                                        ax = Convert.ToDouble(Itbfor2ch);
+                                        ax = Itbfor2ch;
                                         ax -= 1.2;
                                         if (ax > 0)
                                             strHex2 = "+" + string.Format("{0:00.0}", Math.Abs(ax));

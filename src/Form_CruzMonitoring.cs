@@ -475,7 +475,7 @@ namespace thermograph
                         strLastDialTime += Convert.ToString(nMinute).PadLeft(2, '0') + "분";
                         strTimeSel = Convert.ToString(nHour).PadLeft(2, '0') + Convert.ToString(nMinute).PadLeft(2, '0');
 
-                        double conVertMaxS = (double)0x10000;
+                        double conVertMaxS = 0x10000;
 
                         //---------------------------------
                         byte[] arryTmpTmpBuffer = { buffer[158], buffer[157] }; // 냉동 온도
@@ -887,7 +887,7 @@ namespace thermograph
                                     // 높아지는 경우에는 +
                                     if (Itbfor1ch < strTmp1)
                                     {
-                                        Iresult = (double)Itbfor1ch;
+                                        Iresult = Itbfor1ch;
                                         Iresult += 1.2;
                                             
 
@@ -901,7 +901,7 @@ namespace thermograph
                                     // 낮아지는 경우에는 -
                                     else if (Itbfor1ch > strTmp1)
                                     {
-                                        Iresult = (double)Itbfor1ch;
+                                        Iresult = Itbfor1ch;
                                         Iresult += -1.2;
                                             if (Iresult > 0) strTemp1 = "+" + string.Format("{0:00.0}", (Math.Abs(Iresult)));
                                             else { strTemp1 = "-" + string.Format("{0:00.0}", (Math.Abs(Iresult))); }
@@ -924,7 +924,7 @@ namespace thermograph
                                         // 높아지는 경우에는 +
                                         if (Itbfor2ch < strTmp2)
                                     {
-                                        Iresult = (double)Itbfor2ch;
+                                        Iresult = Itbfor2ch;
                                         Iresult += 1.2;
                                             if (Iresult > 0) strTemp2 = "+" + string.Format("{0:00.0}", (Math.Abs(Iresult)));
                                             else { strTemp2 = "-" + string.Format("{0:00.0}", (Math.Abs(Iresult))); }
@@ -934,7 +934,7 @@ namespace thermograph
                                         else
                                         {
                                             // 낮아지는 경우에는 -
-                                            Iresult = (double)Itbfor2ch;
+                                            Iresult = Itbfor2ch;
                                         Iresult += -1.2;
                                             if (Iresult > 0) strTemp2 = "+" + string.Format("{0:00.0}", (Math.Abs(Iresult)));
                                             else { strTemp2 = "-" + string.Format("{0:00.0}", (Math.Abs(Iresult))); }
@@ -1011,7 +1011,7 @@ namespace thermograph
                 {
                     // Closes the stream even when decoding throws. The outer catch then reports
                     // the error; the rows read before it stay listed.
-                    if (fs != null) ((IDisposable)fs).Dispose();
+                    if (fs != null) fs.Dispose();
 
                 }
 
@@ -1071,10 +1071,10 @@ namespace thermograph
         /// </summary>
         public string bitConverTmp(byte[] _btTmp1)
         {
-            double tmp02 = (double)0x10000;
+            double tmp02 = 0x10000;
             string strRes02 = string.Empty;
             string _btTmp1According = BitConverter.ToString(_btTmp1).Replace("-", "");
-            double iTmpTest = (double)int.Parse(_btTmp1According, System.Globalization.NumberStyles.HexNumber);
+            double iTmpTest = int.Parse(_btTmp1According, System.Globalization.NumberStyles.HexNumber);
             strRes02 = "";
 
             if (iTmpTest > 32767)

@@ -846,7 +846,7 @@ namespace thermograph
                                 {
                                     if (Itbfor1ch < _intTemp1)
                                     {
-                                        _intbf1 = (double)Itbfor1ch;
+                                        _intbf1 = Itbfor1ch;
                                         _intbf1 += 1.2;
                                         // Values of zero or below get a "-" sign, so a stepped
                                         // value of exactly 0 shows as "-00.0".
@@ -858,7 +858,7 @@ namespace thermograph
                                     }
                                     else if (Itbfor1ch > _intTemp1)
                                     {
-                                        _intbf1 = (double)Itbfor1ch;
+                                        _intbf1 = Itbfor1ch;
                                         _intbf1 += -1.2;
                                         if (_intbf1 > 0)
                                             _strTemp1 = "+" + string.Format("{0:00.0}", Math.Abs(_intbf1));
@@ -879,7 +879,7 @@ namespace thermograph
                                 {
                                     if (Itbfor2ch < _intTemp2)
                                     {
-                                        _intbf1 = (double)Itbfor2ch;
+                                        _intbf1 = Itbfor2ch;
                                         _intbf1 += 1.2;
                                         if (_intbf1 > 0)
                                             _strTemp2 = "+" + string.Format("{0:00.0}", Math.Abs(_intbf1));
@@ -889,7 +889,7 @@ namespace thermograph
                                     }
                                     else
                                     {
-                                        _intbf1 = (double)Itbfor2ch;
+                                        _intbf1 = Itbfor2ch;
                                         _intbf1 -= 1.2;
                                         if (_intbf1 > 0)
                                             _strTemp2 = "+" + string.Format("{0:00.0}", Math.Abs(_intbf1));
