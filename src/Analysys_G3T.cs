@@ -22,7 +22,6 @@ namespace thermograph
             int i = 2048;
             long l;
             int lCnt = 0;
-            string strMachineNo = string.Empty;
             float tmp1 = 0.0f;
             float tmp2 = 0.0f;
             int m = 0;
@@ -32,14 +31,11 @@ namespace thermograph
             int intTimeOld = 0;
             int intHourCnt = 0;
             byte[] mintrbuff = new byte[32];
-            byte[] hourintrbuff = new byte[128];
             byte[] hourintrbuffbody = new byte[1920];
             byte[] btnum = new byte[4];
-            byte[] documentno = new byte[4];
             int hourint = 0;
             string strRecord = string.Empty;
             int hourbufff = 0;
-            int numRecord = 0;
             FileInfo file = new FileInfo(strFilePath);
             string filename = file.Name;
             // Only names starting with "TDAT" are converted; any other name returns false before
@@ -68,7 +64,6 @@ namespace thermograph
                     if (strFilePath.Substring(strFilePath.Length - 3, 3) == "bin")
                     {
                         BinaryReader br = new BinaryReader(fsr);
-                        byte[] btarry = new byte[2048];
                         l = fsr.Length;
                         // Each input block is 2048 bytes, a 128-byte header followed by a
                         // 1920-byte body; a trailing partial block is ignored. For example, 5000
@@ -344,13 +339,9 @@ namespace thermograph
         public int bitConverTmpTwoByte(byte[] _btTmp1)
         {
             int _int = 0;
-            string strTmp = string.Empty;
             double _dblTmp = 65536.0;
-            string strTmp2 = string.Empty;
             string str = BitConverter.ToString(_btTmp1).Replace("-", "");
             double _dbl = int.Parse(str, System.Globalization.NumberStyles.HexNumber);
-            strTmp2 = "";
-            strTmp = string.Format("{0:00.0}", System.Math.Abs(_dbl));
             if (_dbl > 32767.0)
             {
                 _dbl = _dblTmp - _dbl;
@@ -382,10 +373,9 @@ namespace thermograph
             }
             else
             {
-                _int = (int)_dbl; ;
+                _int = (int)_dbl;
             }
 
-            int iii = int.Parse(str, System.Globalization.NumberStyles.HexNumber);
             if (str == "FF")
                 _int = 99;
             return _int;

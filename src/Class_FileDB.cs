@@ -133,14 +133,10 @@ namespace thermograph
         /// </summary>
         public int bitConverTmp1(byte[] _btTmp1)
         {
-            string strTmp = string.Empty;
             double _dblTmp = 65536.0;
-            string strTmp2 = string.Empty;
             string str = BitConverter.ToString(_btTmp1).Replace("-", "");
             double _dbl = int.Parse(str, System.Globalization.NumberStyles.HexNumber);
             int iRET = 0;
-            strTmp2 = "";
-            strTmp = string.Format("{0:00.0}", System.Math.Abs(_dbl));
             if (_dbl > 32767.0)
             {
                 _dbl = _dblTmp - _dbl;
@@ -157,14 +153,10 @@ namespace thermograph
 
         public int bitConverTmp1addint(byte[] _btTmp1)
         {
-            string strTmp = string.Empty;
             double _dblTmp = 65536.0;
-            string strTmp2 = string.Empty;
             string str = BitConverter.ToString(_btTmp1).Replace("-", "");
             double _dbl = int.Parse(str, System.Globalization.NumberStyles.HexNumber);
             int iRET = 0;
-            strTmp2 = "";
-            strTmp = string.Format("{0:00.0}", System.Math.Abs(_dbl));
             if (_dbl > 32767.0)
             {
                 _dbl = _dblTmp - _dbl;
@@ -182,14 +174,10 @@ namespace thermograph
 
         public int bitConverTmp1minorint(byte[] _btTmp1)
         {
-            string strTmp = string.Empty;
             double _dblTmp = 65536.0;
-            string strTmp2 = string.Empty;
             string str = BitConverter.ToString(_btTmp1).Replace("-", "");
             double _dbl = int.Parse(str, System.Globalization.NumberStyles.HexNumber);
             int iRET = 0;
-            strTmp2 = "";
-            strTmp = string.Format("{0:00.0}", System.Math.Abs(_dbl));
             if (_dbl > 32767.0)
             {
                 _dbl = _dblTmp - _dbl;
@@ -206,15 +194,11 @@ namespace thermograph
 
         public string bitConverTmpadd(byte[] _btTmp1)
         {
-            string strTmp = string.Empty;
             double _dblTmp = 65536.0;
-            string strTmp2 = string.Empty;
             string str = BitConverter.ToString(_btTmp1).Replace("-", "");
             double _dbl = int.Parse(str, System.Globalization.NumberStyles.HexNumber);
             string strRET = "";
             double _dblRET = 0;
-            strTmp2 = "";
-            strTmp = string.Format("{0:00.0}", System.Math.Abs(_dbl));
             // The sign is added by hand from the result. Negative raws add 33 to the signed
             // value before scaling, so 0xFFF6 gives (-10 + 33) / 10, shown as "+02.3".
             if (_dbl > 32767.0)
@@ -235,15 +219,11 @@ namespace thermograph
 
         public string bitConverTmp1minor(byte[] _btTmp1)
         {
-            string strTmp = string.Empty;
             double _dblTmp = 65536.0;
-            string strTmp2 = string.Empty;
             string str = BitConverter.ToString(_btTmp1).Replace("-", "");
             double _dbl = int.Parse(str, System.Globalization.NumberStyles.HexNumber);
-            string strRET = ""; ;
+            string strRET = "";
             double _dblRET = 0;
-            strTmp2 = "";
-            strTmp = string.Format("{0:00.0}", System.Math.Abs(_dbl));
             if (_dbl > 32767.0)
             {
                 _dbl = _dblTmp - _dbl;

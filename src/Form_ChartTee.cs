@@ -20,7 +20,6 @@ namespace thermograph {
         private int IntSetMax;                  // 냉동 SET 온도
         private int IntSetMin;                  // 냉장 SET 온도
         private string _strMachine = string.Empty;
-        private bool _BlPrintCheck = false;     // 그래프 인쇄시 처음그려진 상태로 계속 PRINT 됨 하여 처음예 한번만 그래프 그리도록 셋팅
         /// <summary>
         /// One row per minute of the day at index HH × 60 + MM, holding the time as "HHmm", then
         /// channel 1 text, then channel 2 text. Slots with no reading stay null.
@@ -153,8 +152,6 @@ namespace thermograph {
         /// </summary>
         private void SetInfLoading() {
 
-            System.Text.Encoding en11 = System.Text.Encoding.Default;
-
             string strAppPath = Application.StartupPath;
             strAppPath += @"\Config.G3C";
             int intSetMax = 1;
@@ -207,9 +204,6 @@ namespace thermograph {
         /// 2897 = 5791.
         /// </summary>
         private void ThermoDataLoad() {
-            _BlPrintCheck = true;
-            Random rnd = new Random();
-            Encoding en11 = System.Text.Encoding.Default;
             string strItem = string.Empty;
             string strDataGan1 = string.Empty;
             string strDataGan2 = string.Empty;
@@ -530,7 +524,6 @@ namespace thermograph {
             Byte[] bt1 = new Byte[2];
 
             Double l = 65536;
-            Double x1;                      // 온도값변환시 16진수->실제온도변환시 넣어줌             
             string strHex1;                 // 코드를 string형식으로 넣어줌
             string strHex2;                 // 코드를 string형식으로 넣어줌
 
@@ -541,7 +534,6 @@ namespace thermograph {
                     BinaryReader br = new BinaryReader(fs);
                     double fileLen = fs.Length;
                     int cnt = (int)fileLen / 2048;                          // 총 블록 수
-                    Encoding en11 = System.Text.Encoding.Default;
                     for (int i = 0; i < cnt; i++) {                           // 블록 수만큼 반복
                         byte[] bsin = br.ReadBytes(2048);
 
@@ -608,7 +600,6 @@ namespace thermograph {
         /// matches from all of DATA.
         /// </summary>
         private void DataLoad() {
-            Encoding en11 = System.Text.Encoding.Default;
             string strItem = string.Empty;
             String dt;                                                              // 운영날짜 str변환  다운로드일자 파일체크
             dt = dtStartDt.Value.ToShortDateString();
@@ -877,11 +868,6 @@ namespace thermograph {
                 i = idec / 60;
                 j = idec % 60;
 
-
-                Random rnd = new Random();
-                int Value = rnd.Next(-60, 100);
-                int Value1 = rnd.Next(-20, 40);
-
                 if (_aryDataDB[idec] == null)
                     continue;
 
@@ -923,25 +909,22 @@ namespace thermograph {
         /// to two integer digits, so a raw 5 becomes "+00.5".
         /// </summary>
         public string bitConverTmp(byte[] _btTmp1) {
-            string strResult = string.Empty;
             Double l = 65536;
-            string strRetrun = string.Empty;
+            string strReturn = string.Empty;
             string HexTmp = BitConverter.ToString(_btTmp1).Replace("-", "");             //  
 
             Double numtmp = int.Parse(HexTmp, System.Globalization.NumberStyles.HexNumber);
-            strRetrun = "";
-            strResult = string.Format("{0:00.0}", Math.Abs(numtmp)).ToString();
             if (numtmp > 32767) {
                 numtmp = l - numtmp;
                 numtmp = (numtmp / 10);
-                strRetrun = "-" + string.Format("{0:00.0}", Math.Abs(numtmp));
+                strReturn = "-" + string.Format("{0:00.0}", Math.Abs(numtmp));
             }
             else {
                 numtmp = numtmp / 10;
-                strRetrun = "+" + string.Format("{0:00.0}", numtmp);
+                strReturn = "+" + string.Format("{0:00.0}", numtmp);
             }
 
-            return strRetrun;
+            return strReturn;
             #endregion
         }
 

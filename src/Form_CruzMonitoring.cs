@@ -53,7 +53,6 @@ namespace thermograph
         // 설정등록 파일 읽기
         private Class_FileDB classFD = new Class_FileDB();
         private byte[] _BTBytes = new byte[1024]; // 1024바이트 배열 선언
-        private int _ITByteCnt = 0; //배열 인덱스카운터
 
         // 냉온도 배열설정
         private Encoding en11 = Encoding.Default;
@@ -65,8 +64,6 @@ namespace thermograph
 
         private string STRbfo1ch = "";
         private string STRbfo2ch = "";
-
-        bool _BlFF = false;
         #region ○ 폼 생성자
 
         public Form_CruzMonitoring()

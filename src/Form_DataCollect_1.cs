@@ -241,7 +241,6 @@ namespace thermograph
 			byte[] FHeader = new byte[8656];
 			string Path = FilePath;
 			string SavePath = FileSavePath;
-			bool bFalgFile = true;
 
 			long Flength = 0;
 			int  FmaxPage = 0;
@@ -311,7 +310,6 @@ namespace thermograph
 							strFName = strFName + "-" + encode.GetString(bytBCCODE);
 							tmpG = strFName + "." + "GTT";
 							strFName = "";
-							bFalgFile = false;
 					
 						}
 

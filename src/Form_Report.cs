@@ -480,7 +480,6 @@ namespace thermograph
 		    }
 		    
 		    string strLocation = strLoc;
-		    string strVehNum = "";
 		    string strDate = string.Empty;
 		    long intFilelen = 0;
 		    int intFilecnt = 0;

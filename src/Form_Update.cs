@@ -34,7 +34,6 @@ namespace thermograph
         #region 이벤트
         private void BtnStart_Click(object sender, EventArgs e)
         {
-            bChk = true;
             backgroundWorker1.RunWorkerAsync();
 
             return;
@@ -412,21 +411,14 @@ namespace thermograph
 
         #endregion
         #region 내부변수
-        private string AgentInfoFileName = "AgentConfig.xml";
-        private string OnceCancelPath = "/Agent/AgentUpdate/OnceCancel";
-
         private string VersionInfoFileName = "VersionConfig.xml";
         private string ListNodePath = "/Version/List";
         private string DownNodePath = "/Version/DownLoad/URL";
         private string AgentVerPath = "/Version/Agent/Version";
         private string AgentUpgradePath = "/Version/UPGRADER/Version";
 
-
-        private bool bChk = false;
-
         private string VersionSavedPath;
         private string VersionBringPath;
-        private string StrSetupFilePath;
 
         #endregion
         #region 단순함수
