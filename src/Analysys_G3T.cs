@@ -14,7 +14,7 @@ namespace thermograph
         private byte[] _btTmp2 = new byte[1];
         private byte[] _btTmpmin1 = new byte[2];
         private byte[] _btTmpmin2 = new byte[1];
-        private System.Text.Encoding en11 = System.Text.Encoding.Default;
+        private System.Text.Encoding encoding = System.Text.Encoding.Default;
 
         public bool DataExport(string strFilePath, string strSavePath)
         {
@@ -182,7 +182,7 @@ namespace thermograph
                             }
 
                             //formatのドキュメント識別ID部分を数値にしてつめなおしている
-                            string str2 = en11.GetString(btTmp);
+                            string str2 = encoding.GetString(btTmp);
                             // Characters 2-3, 4-5 and 6-7 of the header text are stored as single
                             // bytes. Only the low byte of each parsed int is kept, so values above
                             // 255 wrap.

@@ -13,7 +13,7 @@ namespace thermograph
         private UInt32 UintFileMacCnt = 0;
 
         private string[][] AryFileMac = new string[1000][];
-        private System.Text.Encoding en = System.Text.Encoding.Default;
+        private System.Text.Encoding encoding = System.Text.Encoding.Default;
         // ***
         // Methods
         // ***
@@ -60,7 +60,7 @@ namespace thermograph
                     //１行目を読み込み
                     b = br.ReadBytes(16);
                     for (int j = 0; j < 8; j++) btdocumentID[j] = b[j];
-                    strDocumentID = en.GetString(btdocumentID);
+                    strDocumentID = encoding.GetString(btdocumentID);
                     _btlen[0] = b[8]; _btlen[1] = b[9]; _btlen[2] = b[10]; _btlen[3] = b[11];
                     _len = BitConverter.ToInt32(_btlen, 0);
 
@@ -70,9 +70,9 @@ namespace thermograph
                         b = br.ReadBytes(16);
                         for (i = 0; i < 12; i++)
                             btMacID[i] = b[i];
-                        strDocumentID = en.GetString(btMacID).Replace("#", "");
+                        strDocumentID = encoding.GetString(btMacID).Replace("#", "");
                         bt[0] = b[12];
-                        strCoefficient = en.GetString(bt);
+                        strCoefficient = encoding.GetString(bt);
                         string[] strAryTmp = { strDocumentID, strCoefficient };
                         // A file with more than 1000 entry rows overflows AryFileMac.
                         AryFileMac[UintFileMacCnt++] = strAryTmp;

@@ -22,7 +22,7 @@ namespace thermograph
         /// Encoding.Default is the system ANSI code page, so the byte length of an id depends on
         /// that code page. An ASCII id takes one byte per character.
         /// </summary>
-        Encoding en11 = Encoding.Default;
+        Encoding encoding = Encoding.Default;
 
         public Form_CHSET()
         {
@@ -212,7 +212,7 @@ namespace thermograph
                     }
                     // The header starts with the 8-byte tag "SET FILE". Bytes 8 to 11 hold the
                     // entry count as written by DataSave.
-                    FileStrGene = en11.GetString(FileNamebuffer);
+                    FileStrGene = encoding.GetString(FileNamebuffer);
 
                     Bytestmp[0] = filebuffer[8];
                     Bytestmp[1] = filebuffer[9];
@@ -236,10 +236,10 @@ namespace thermograph
                             uKorLang[InnerLoopB] = filebuffer[InnerLoopB];
                         }
                         // Removing "#" strips the padding that DataSave puts before short ids.
-                        FileStrGene = en11.GetString(uKorLang).Replace("#", "");
+                        FileStrGene = encoding.GetString(uKorLang).Replace("#", "");
 
                         road[0] = filebuffer[12];
-                        tMaintmp = en11.GetString(road);
+                        tMaintmp = encoding.GetString(road);
 
                         string[] uBuff = { FileStrGene, tMaintmp };
                         AryFileMac[UintFileMacCnt++] = uBuff;
@@ -429,13 +429,13 @@ namespace thermograph
                 sVal = item.SubItems[1].Text;
                 // Ids shorter than 12 bytes get a "#" prefix up to 12 bytes. Each entry is then the
                 // id bytes followed by the setting letter and three 0xff bytes.
-                if (en11.GetByteCount(sMac) > 11)
+                if (encoding.GetByteCount(sMac) > 11)
                 {
-                    buff = en11.GetBytes(sMac + sVal);
+                    buff = encoding.GetBytes(sMac + sVal);
                 }
                 else
                 {
-                    buff = en11.GetBytes(new string('#', 12 - en11.GetByteCount(sMac)) + sMac + sVal);
+                    buff = encoding.GetBytes(new string('#', 12 - encoding.GetByteCount(sMac)) + sMac + sVal);
                 }
 
                 for (int k = 0; k < buff.Length; k++)
@@ -463,7 +463,7 @@ namespace thermograph
 
               
 
-                buff = en11.GetBytes("SET FILE");
+                buff = encoding.GetBytes("SET FILE");
                 byte[] uBuff = new byte[16];
                 int val = 0;
                 for (i = 0; i < buff.Length; i++)

@@ -28,7 +28,7 @@ namespace thermograph {
         private string _StrImgPath = string.Empty;
         private double xval;                    //마우스위치 실측값 표시
 
-        private Encoding en11 = System.Text.Encoding.Default;
+        private Encoding encoding = System.Text.Encoding.Default;
 
         #region      # 파일 압축푸는  조건 값 #
 
@@ -676,7 +676,7 @@ namespace thermograph {
                         for (intin1 = 0; intin1 < 12; intin1++) {
                             btin1[intin1] = btin[39 + intin1];
                         }
-                        strunitnum = en11.GetString(btin1).Replace("#", "");
+                        strunitnum = encoding.GetString(btin1).Replace("#", "");
                         strunitnumTmp = classFD.FileDBSearCh(TMPary, strunitnum);                 // set파일에 등록된 기기인지확인
 
                         tb_MachineName.Text = strunitnum;
@@ -687,7 +687,7 @@ namespace thermograph {
                         for (intin1 = 0; intin1 < 8; intin1++) {
                             btIndate[intin1] = btin[79 + intin1];
                         }
-                        strdate = en11.GetString(btIndate).Replace("#", "");
+                        strdate = encoding.GetString(btIndate).Replace("#", "");
 
 
                         for (int temp1 = 0; temp1 < 60; temp1++) {

@@ -43,7 +43,6 @@ namespace thermograph
         private Label label1;
         private TextBox TB_VehcleDate;
         private string _strDate = string.Empty;
-        private Encoding en = Encoding.Default;
         private int _IntLVAddCnt = 0; //1.그리드 추가카운터
         private bool _BLFstCheck = false; //1.그리드 초기치 체크
 
@@ -55,7 +54,7 @@ namespace thermograph
         private byte[] _BTBytes = new byte[1024]; // 1024바이트 배열 선언
 
         // 냉온도 배열설정
-        private Encoding en11 = Encoding.Default;
+        private Encoding encoding = Encoding.Default;
 
 
         // 확인용 용도
@@ -179,7 +178,7 @@ namespace thermograph
                         // whether temperature smoothing is applied.
                         if (k == 0)
                         {
-                            strUserId = en.GetString(bytBuff); // 파일 읽기
+                            strUserId = encoding.GetString(bytBuff); // 파일 읽기
                             
                         }
 
@@ -784,7 +783,7 @@ namespace thermograph
 
                         // '#' padding is stripped from the plate. The plate is the key for the
                         // per-vehicle setting.
-                        strCarNoPath = en11.GetString(bytPlate).Replace("#","");
+                        strCarNoPath = encoding.GetString(bytPlate).Replace("#","");
 
                         Fchsetting = classFD.FileDBSearCh(StartChSet, strCarNoPath);
 
@@ -794,7 +793,7 @@ namespace thermograph
                             _btTmSetPath[i] = datHeader[79+i];
                         }
 
-                         strTmSortCheck = en11.GetString(_btTmSetPath).Replace("#", ""); // 20180102
+                         strTmSortCheck = encoding.GetString(_btTmSetPath).Replace("#", ""); // 20180102
                         // The date box is filled only when the date bytes checked are not 255.
                         // Byte 2 is not among them.
                         if (!(_btTmSetPath[0] == 255 || _btTmSetPath[1] == 255 || _btTmSetPath[3] == 255 || _btTmSetPath[4] == 255)) this.TB_VehcleDate.Text = strTmSortCheck.Substring(0, 4) + "년" + strTmSortCheck.Substring(4, 2) + "월" + strTmSortCheck.Substring(6, 2) + "일";

@@ -11,7 +11,7 @@ namespace thermograph
         /// User.G3C는 Form_CruzMonitoring.FileLoad가 읽는 형식이다. 1024바이트 안에 길이 1바이트 +
         /// 내용의 필드 4개(아이디, 비밀번호, 빈 필드 2개)를 두고, 모든 바이트를 62와 XOR 한다.
         /// </summary>
-        private Encoding en = Encoding.Default;
+        private Encoding encoding = Encoding.Default;
 
         public Form_Login()
         {
@@ -54,7 +54,7 @@ namespace thermograph
             int i = 0;
             foreach (string field in new string[] { TB_ID.Text, TB_PASS.Text, "", "" })
             {
-                byte[] bytField = en.GetBytes(field);
+                byte[] bytField = encoding.GetBytes(field);
                 buffer[i++] = (byte)bytField.Length;
                 bytField.CopyTo(buffer, i);
                 i += bytField.Length;
@@ -67,9 +67,9 @@ namespace thermograph
         {
             byte[] buffer = File.ReadAllBytes(path);
             EncData(buffer);
-            string strId = en.GetString(buffer, 1, buffer[0]);
+            string strId = encoding.GetString(buffer, 1, buffer[0]);
             int i = 1 + buffer[0];
-            string strPass = en.GetString(buffer, i + 1, buffer[i]);
+            string strPass = encoding.GetString(buffer, i + 1, buffer[i]);
             return strId == TB_ID.Text && strPass == TB_PASS.Text;
         }
 

@@ -73,7 +73,7 @@ namespace thermograph
         /// The ANSI code page of the running machine, so decoded vehicle numbers depend on the
         /// system locale.
         /// </summary>
-        Encoding en11 = System.Text.Encoding.Default;
+        Encoding encoding = System.Text.Encoding.Default;
         Class_FileDB classFD = new Class_FileDB();
 
         private System.ComponentModel.IContainer components = null;
@@ -675,7 +675,6 @@ namespace thermograph
 		    }
 
 		    Lv_AnalData.Items.Clear();
-		    Encoding en11 = System.Text.Encoding.Default;
 		    string strMtr = string.Empty;
 		    
 		    string strDate = dtStartDt.Value.ToShortDateString();
@@ -770,7 +769,7 @@ namespace thermograph
                             // as padding.
                             _btCarNo[i2] = data1[39 + i2];
                         }
-                        _strCarNo = en11.GetString(_btCarNo).Replace("#", "");
+                        _strCarNo = encoding.GetString(_btCarNo).Replace("#", "");
                         // The lookup runs per block. The last block read decides both the column
                         // swap and the label below.
                         _strColnum1 = classFD.FileDBSearCh(_arrLook1, _strCarNo);
@@ -782,7 +781,7 @@ namespace thermograph
                             // then month then day.
                             _btDate[i2] = data1[79 + i2];
                         }
-                        _strDate69 = en11.GetString(_btDate).Replace("#", "");
+                        _strDate69 = encoding.GetString(_btDate).Replace("#", "");
                         
                         // Substring needs at least 8 decoded characters. The box keeps the last
                         // valid block's date, or the previous file's date if no block qualifies.
