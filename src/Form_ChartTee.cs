@@ -626,8 +626,8 @@ namespace thermograph {
         /// ignored. Any read error is swallowed, and the slots filled before it are still charted.
         /// </summary>
         private void DTT_DataLoad(string strLoc) {
-            double ax = 0.0;
-            bool bix = false;
+            double dblStep = 0.0;
+            bool blFirst = false;
             string[][] TMPary;
             TMPary = classFD.LoadSetFile();         // Set Cof 파일에저장된 차량번호와 기기를 Compare하여 차량번호.SET파일정보 Return
             string strSetDataIx = String.Empty;
@@ -638,7 +638,7 @@ namespace thermograph {
             int j = 2048;                       // (512 * 4 = 2KB)
             int cnt;
             byte[] btin = new byte[128];
-            byte[] btkillou = new byte[1920];
+            byte[] btBody = new byte[1920];
             int intin1;
             byte[] btin1 = new byte[12];
             string strunitnum = String.Empty;
@@ -667,7 +667,7 @@ namespace thermograph {
                     cnt = (int)filelen / j;                          // 총 블록 수
                     for (int i = 0; i < cnt; i++) {                           // 블록 수만큼 반복
                         btin = br.ReadBytes(128);
-                        btkillou = br.ReadBytes(1920);
+                        btBody = br.ReadBytes(1920);
 
                         // The unit number is header bytes 39–50 and the operating date is bytes
                         // 79–86. Both are decoded with the system default code page and stripped
@@ -696,7 +696,7 @@ namespace thermograph {
 
                             for (int temp3 = 0; temp3 < 32; temp3++) {// 
 
-                                btData[temp3] = btkillou[temp2];
+                                btData[temp3] = btBody[temp2];
                         
                                 temp2 += 1;                                                     //             
                                
@@ -742,34 +742,34 @@ namespace thermograph {
                             // of -18.0 and a reading of -5.0 give -16.8, then -15.6 on the next
                             // minute, until the reading comes within 6. A reading within 6 is kept
                             // as is and becomes the reference.
-                            if (!bix) {
+                            if (!blFirst) {
                                 Itbfor1ch = x1;
                                 Itbfor2ch = x2;
-                                bix = true;
+                                blFirst = true;
                             }
                             else {
                                 #region     == 온도 폭 6도 이상 OR -6도 이하 튀는 현상 제외==
                                 if ((Itbfor1ch - x1 > 6) || (Itbfor1ch - x1 < -6)) {
                                     if (Itbfor1ch < x1) {
-                                        ax = Itbfor1ch;
-                                        ax += 1.2;
+                                        dblStep = Itbfor1ch;
+                                        dblStep += 1.2;
                                         // A result of exactly 0 takes the else branch and is
                                         // written "-00.0", which still converts to 0 when charted.
-                                        if (ax > 0)
-                                            strHex1 = "+" + string.Format("{0:00.0}", Math.Abs(ax));
+                                        if (dblStep > 0)
+                                            strHex1 = "+" + string.Format("{0:00.0}", Math.Abs(dblStep));
                                         else
-                                            strHex1 = "-" + string.Format("{0:00.0}", Math.Abs(ax));
-                                        Itbfor1ch = ax;
+                                            strHex1 = "-" + string.Format("{0:00.0}", Math.Abs(dblStep));
+                                        Itbfor1ch = dblStep;
                                     }
                                     else if (Itbfor1ch > x1) {
-                                        ax = Itbfor1ch;
-                                        ax += -1.2;
+                                        dblStep = Itbfor1ch;
+                                        dblStep += -1.2;
 
-                                        if (ax > 0)
-                                            strHex1 = "+" + string.Format("{0:00.0}", Math.Abs(ax));
+                                        if (dblStep > 0)
+                                            strHex1 = "+" + string.Format("{0:00.0}", Math.Abs(dblStep));
                                         else
-                                            strHex1 = "-" + string.Format("{0:00.0}", Math.Abs(ax));
-                                        Itbfor1ch = ax;
+                                            strHex1 = "-" + string.Format("{0:00.0}", Math.Abs(dblStep));
+                                        Itbfor1ch = dblStep;
                                     }
                                 }
                                 else {
@@ -779,22 +779,22 @@ namespace thermograph {
 
                                 if ((Itbfor2ch - x2 > 6) || (Itbfor2ch - x2 < -6)) {
                                     if (Itbfor2ch < x2) {
-                                        ax = Itbfor2ch;
-                                        ax += 1.2;
-                                        if (ax > 0)
-                                            strHex2 = "+" + string.Format("{0:00.0}", Math.Abs(ax));
+                                        dblStep = Itbfor2ch;
+                                        dblStep += 1.2;
+                                        if (dblStep > 0)
+                                            strHex2 = "+" + string.Format("{0:00.0}", Math.Abs(dblStep));
                                         else
-                                            strHex2 = "-" + string.Format("{0:00.0}", Math.Abs(ax));
-                                        Itbfor2ch = ax;
+                                            strHex2 = "-" + string.Format("{0:00.0}", Math.Abs(dblStep));
+                                        Itbfor2ch = dblStep;
                                     }
                                     else {
-                                        ax = Itbfor2ch;
-                                        ax -= 1.2;
-                                        if (ax > 0)
-                                            strHex2 = "+" + string.Format("{0:00.0}", Math.Abs(ax));
+                                        dblStep = Itbfor2ch;
+                                        dblStep -= 1.2;
+                                        if (dblStep > 0)
+                                            strHex2 = "+" + string.Format("{0:00.0}", Math.Abs(dblStep));
                                         else
-                                            strHex2 = "-" + string.Format("{0:00.0}", Math.Abs(ax));
-                                        Itbfor2ch = ax;
+                                            strHex2 = "-" + string.Format("{0:00.0}", Math.Abs(dblStep));
+                                        Itbfor2ch = dblStep;
                                     }
                                 }
                                 else {
@@ -862,7 +862,7 @@ namespace thermograph {
             double iValue, iValue1;
             int i;
             int j;
-            string strHex;
+            string strTime;
             for (int idec = 0; idec < 1440; idec++) {
 
                 i = idec / 60;
@@ -871,8 +871,8 @@ namespace thermograph {
                 if (_aryDataDB[idec] == null)
                     continue;
 
-                strHex = _aryDataDB[idec][0];
-                strHex = i.ToString().PadLeft(2, '0') + ":" + j.ToString().PadLeft(2, '0');
+                strTime = _aryDataDB[idec][0];
+                strTime = i.ToString().PadLeft(2, '0') + ":" + j.ToString().PadLeft(2, '0');
                 if (_aryDataDB[idec][1] != "")
                     iValue = Convert.ToDouble(_aryDataDB[idec][1]);
                 else
@@ -883,11 +883,11 @@ namespace thermograph {
                 else
                     iValue1 = 0;
 
-                // strHex such as "17:50" is used as a custom format whose digits are copied
+                // strTime such as "17:50" is used as a custom format whose digits are copied
                 // literally, so the label is that time with the culture's time separator, and the
                 // current date plays no part.
-                tChart1[0].Add(iValue, DateTime.Now.ToString(strHex));
-                tChart1[1].Add(iValue1, DateTime.Now.ToString(strHex));
+                tChart1[0].Add(iValue, DateTime.Now.ToString(strTime));
+                tChart1[1].Add(iValue1, DateTime.Now.ToString(strTime));
             }
             Application.DoEvents();
 

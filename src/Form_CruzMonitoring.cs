@@ -373,11 +373,11 @@ namespace thermograph
                     strPath = fi[i].FullName.ToString();                   
                 }
             }
-            if (strPath != "") HEXFilePashing1(strPath);
+            if (strPath != "") HEXFileParsing(strPath);
         }
 
         // 차량선택 시 파일 포멧
-        private void HEXFilePashing1(string FilePath)
+        private void HEXFileParsing(string FilePath)
         {
             string filepath = FilePath;
            
@@ -718,13 +718,13 @@ namespace thermograph
         /// </summary>
         private void DTT_DataLoad(string strLoc)
         {
-            double Iresult = 0;
-            bool _intFirst = false;
+            double dblStep = 0;
+            bool _blFirst = false;
             // 설정등록 파일 읽기
             string[][] StartChSet = classFD.LoadSetFile();
             string Fchsetting = string.Empty;
-            double strTmp1 = 0;
-            double strTmp2 = 0;
+            double dblTemp1 = 0;
+            double dblTemp2 = 0;
 
             string strTmp3 = "";
 
@@ -739,14 +739,14 @@ namespace thermograph
             byte[] datInfo = new byte[1920];
             int i;
             byte[] bytPlate = new byte[12];
-            string strCarNoPath = string.Empty;
-            string strTmSortCheck = string.Empty;
+            string strCarNo = string.Empty;
+            string strDate = string.Empty;
             int sCal1 = 0;
             byte[] _btDayTmp = new byte[32];
 
-            byte[] _btTmSetPath = new  byte[8];
-            byte[] _btTmpGpx = new byte[2];
-            byte[] _btTmpGpy = new byte[2];
+            byte[] _btDate = new  byte[8];
+            byte[] _btTmp1ch = new byte[2];
+            byte[] _btTmp2ch = new byte[2];
             byte[] _btGpsX = new byte[4];
             byte[] _btGpsY = new byte[4];
              
@@ -783,20 +783,20 @@ namespace thermograph
 
                         // '#' padding is stripped from the plate. The plate is the key for the
                         // per-vehicle setting.
-                        strCarNoPath = encoding.GetString(bytPlate).Replace("#","");
+                        strCarNo = encoding.GetString(bytPlate).Replace("#","");
 
-                        Fchsetting = classFD.FileDBSearCh(StartChSet, strCarNoPath);
+                        Fchsetting = classFD.FileDBSearCh(StartChSet, strCarNo);
 
                          i = 0;
                         for (; i < 8; i++)
                         {
-                            _btTmSetPath[i] = datHeader[79+i];
+                            _btDate[i] = datHeader[79+i];
                         }
 
-                         strTmSortCheck = encoding.GetString(_btTmSetPath).Replace("#", ""); // 20180102
+                         strDate = encoding.GetString(_btDate).Replace("#", ""); // 20180102
                         // The date box is filled only when the date bytes checked are not 255.
                         // Byte 2 is not among them.
-                        if (!(_btTmSetPath[0] == 255 || _btTmSetPath[1] == 255 || _btTmSetPath[3] == 255 || _btTmSetPath[4] == 255)) this.TB_VehcleDate.Text = strTmSortCheck.Substring(0, 4) + "년" + strTmSortCheck.Substring(4, 2) + "월" + strTmSortCheck.Substring(6, 2) + "일";
+                        if (!(_btDate[0] == 255 || _btDate[1] == 255 || _btDate[3] == 255 || _btDate[4] == 255)) this.TB_VehcleDate.Text = strDate.Substring(0, 4) + "년" + strDate.Substring(4, 2) + "월" + strDate.Substring(6, 2) + "일";
                         
                         
                         // 분단위 정리
@@ -843,12 +843,12 @@ namespace thermograph
                       
 
                             // 온도값 1채널
-                            _btTmpGpx[1] = _btDayTmp[17];
-                            _btTmpGpx[0] = _btDayTmp[18]; 
+                            _btTmp1ch[1] = _btDayTmp[17];
+                            _btTmp1ch[0] = _btDayTmp[18]; 
 
                             // 온도값 2채널
-                            _btTmpGpy[1] = _btDayTmp[19];
-                            _btTmpGpy[0] = _btDayTmp[20];
+                            _btTmp2ch[1] = _btDayTmp[19];
+                            _btTmp2ch[0] = _btDayTmp[20];
 
 
 
@@ -856,52 +856,52 @@ namespace thermograph
                             _TmGpsY = bitConverGPS(_btGpsY);
 
 
-                             strTemp1 = this.bitConverTmp(_btTmpGpx);
-                             strTemp2 = this.bitConverTmp(_btTmpGpy);
+                             strTemp1 = this.bitConverTmp(_btTmp1ch);
+                             strTemp2 = this.bitConverTmp(_btTmp2ch);
 
                              // Numeric readings drive the smoothing; the strings from bitConverTmp
                              // are what get displayed.
-                             strTmp1 = classFD.bitConverTmp1(_btTmpGpx);
-                             strTmp2 = classFD.bitConverTmp1(_btTmpGpy);
+                             dblTemp1 = classFD.bitConverTmp1(_btTmp1ch);
+                             dblTemp2 = classFD.bitConverTmp1(_btTmp2ch);
 
                             //-----------------------냉장고 온도처리 대기온도 보정 시작
                           
-                                if(!_intFirst)
+                                if(!_blFirst)
                                 {
-                                    Itbfor1ch = strTmp1;
-                                    Itbfor2ch = strTmp2;
+                                    Itbfor1ch = dblTemp1;
+                                    Itbfor2ch = dblTemp2;
 
-                                    _intFirst = true;
+                                    _blFirst = true;
 
-                                    if (strUserId.Length == 10) _intFirst = false;
+                                    if (strUserId.Length == 10) _blFirst = false;
                                 }
                                 else
                                 {
                                     //대기전력 온도처리
-                                    if((Itbfor1ch - strTmp1 > 6) || (Itbfor1ch - strTmp1 < -6) )
+                                    if((Itbfor1ch - dblTemp1 > 6) || (Itbfor1ch - dblTemp1 < -6) )
                                     { 
                                     // 높아지는 경우에는 +
-                                    if (Itbfor1ch < strTmp1)
+                                    if (Itbfor1ch < dblTemp1)
                                     {
-                                        Iresult = Itbfor1ch;
-                                        Iresult += 1.2;
+                                        dblStep = Itbfor1ch;
+                                        dblStep += 1.2;
                                             
 
                                             // A result of exactly 0 takes the "-" branch, so it
                                             // prints "-00.0".
-                                            if (Iresult > 0) strTemp1 = "+" + string.Format("{0:00.0}", (Math.Abs(Iresult)));
-                                            else { strTemp1 = "-" + string.Format("{0:00.0}", (Math.Abs(Iresult))); }
-                                        Itbfor1ch = Iresult;
+                                            if (dblStep > 0) strTemp1 = "+" + string.Format("{0:00.0}", (Math.Abs(dblStep)));
+                                            else { strTemp1 = "-" + string.Format("{0:00.0}", (Math.Abs(dblStep))); }
+                                        Itbfor1ch = dblStep;
                                         }
 
                                     // 낮아지는 경우에는 -
-                                    else if (Itbfor1ch > strTmp1)
+                                    else if (Itbfor1ch > dblTemp1)
                                     {
-                                        Iresult = Itbfor1ch;
-                                        Iresult += -1.2;
-                                            if (Iresult > 0) strTemp1 = "+" + string.Format("{0:00.0}", (Math.Abs(Iresult)));
-                                            else { strTemp1 = "-" + string.Format("{0:00.0}", (Math.Abs(Iresult))); }
-                                        Itbfor1ch = Iresult;
+                                        dblStep = Itbfor1ch;
+                                        dblStep += -1.2;
+                                            if (dblStep > 0) strTemp1 = "+" + string.Format("{0:00.0}", (Math.Abs(dblStep)));
+                                            else { strTemp1 = "-" + string.Format("{0:00.0}", (Math.Abs(dblStep))); }
+                                        Itbfor1ch = dblStep;
 
                                     }
                                 }
@@ -909,38 +909,38 @@ namespace thermograph
                                     else
                                     {
                                         STRbfo1ch = strTemp1;
-                                        Itbfor1ch = strTmp1;
+                                        Itbfor1ch = dblTemp1;
                                     }
 
                                 //-------------------------------
 
                                     //냉동기 온도표시
-                                    if ((Itbfor2ch - strTmp2 > 6) || (Itbfor2ch - strTmp2 < -6))
+                                    if ((Itbfor2ch - dblTemp2 > 6) || (Itbfor2ch - dblTemp2 < -6))
                                     {
                                         // 높아지는 경우에는 +
-                                        if (Itbfor2ch < strTmp2)
+                                        if (Itbfor2ch < dblTemp2)
                                     {
-                                        Iresult = Itbfor2ch;
-                                        Iresult += 1.2;
-                                            if (Iresult > 0) strTemp2 = "+" + string.Format("{0:00.0}", (Math.Abs(Iresult)));
-                                            else { strTemp2 = "-" + string.Format("{0:00.0}", (Math.Abs(Iresult))); }
+                                        dblStep = Itbfor2ch;
+                                        dblStep += 1.2;
+                                            if (dblStep > 0) strTemp2 = "+" + string.Format("{0:00.0}", (Math.Abs(dblStep)));
+                                            else { strTemp2 = "-" + string.Format("{0:00.0}", (Math.Abs(dblStep))); }
 
-                                        Itbfor2ch = Iresult;
+                                        Itbfor2ch = dblStep;
                                     }
                                         else
                                         {
                                             // 낮아지는 경우에는 -
-                                            Iresult = Itbfor2ch;
-                                        Iresult += -1.2;
-                                            if (Iresult > 0) strTemp2 = "+" + string.Format("{0:00.0}", (Math.Abs(Iresult)));
-                                            else { strTemp2 = "-" + string.Format("{0:00.0}", (Math.Abs(Iresult))); }
-                                            Itbfor2ch = Iresult;
+                                            dblStep = Itbfor2ch;
+                                        dblStep += -1.2;
+                                            if (dblStep > 0) strTemp2 = "+" + string.Format("{0:00.0}", (Math.Abs(dblStep)));
+                                            else { strTemp2 = "-" + string.Format("{0:00.0}", (Math.Abs(dblStep))); }
+                                            Itbfor2ch = dblStep;
                                     }
                                 }
                                     else
                                     {
                                         STRbfo2ch = strTemp2;
-                                        Itbfor2ch = strTmp2;
+                                        Itbfor2ch = dblTemp2;
                                     }
                                 }
 
@@ -1000,7 +1000,7 @@ namespace thermograph
                         }
 
                         br.Close();
-                    textBox1.Text = strCarNoPath;
+                    textBox1.Text = strCarNo;
 
                }
                 finally
@@ -1067,28 +1067,28 @@ namespace thermograph
         /// </summary>
         public string bitConverTmp(byte[] _btTmp1)
         {
-            double tmp02 = 0x10000;
-            string strRes02 = string.Empty;
-            string _btTmp1According = BitConverter.ToString(_btTmp1).Replace("-", "");
-            double iTmpTest = int.Parse(_btTmp1According, System.Globalization.NumberStyles.HexNumber);
-            strRes02 = "";
+            double dblRange = 0x10000;
+            string strResult = string.Empty;
+            string strHex = BitConverter.ToString(_btTmp1).Replace("-", "");
+            double dblTemp = int.Parse(strHex, System.Globalization.NumberStyles.HexNumber);
+            strResult = "";
 
-            if (iTmpTest > 32767)
+            if (dblTemp > 32767)
             {
 
-                iTmpTest = tmp02 - iTmpTest;
-                iTmpTest /= 10;
+                dblTemp = dblRange - dblTemp;
+                dblTemp /= 10;
 
-                strRes02 = "-" + string.Format("{0:00.0}", (Math.Abs(iTmpTest)));
+                strResult = "-" + string.Format("{0:00.0}", (Math.Abs(dblTemp)));
 
             }
             else
             {
-                iTmpTest = iTmpTest / 10;
-                strRes02 = "+" + string.Format("{0:00.0}", iTmpTest);
+                dblTemp = dblTemp / 10;
+                strResult = "+" + string.Format("{0:00.0}", dblTemp);
             }
-            if (_btTmp1According == "FFFF") strRes02 = "null";
-            return strRes02;
+            if (strHex == "FFFF") strResult = "null";
+            return strResult;
         }
         #endregion
         #region GPS Convert
@@ -1111,7 +1111,7 @@ namespace thermograph
             return btGPsTmp;
         }
         #endregion
-        #region Reverse Zeocoding
+        #region Reverse Geocoding
         /// <summary>
         /// Queries a reverse-geocoding service and returns "name2 name3" from the root attributes
         /// when the root is RCODE. Otherwise it returns an empty string. Any error shows a message

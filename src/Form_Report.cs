@@ -300,7 +300,6 @@ namespace thermograph
 /// </summary>
         private void BusExcelExport()
         {
-            string strFN = string.Empty;
             string strFN2 = string.Empty;
             RegistryKey myreg;
             // Every key in the chain must exist; a missing one makes the next OpenSubKey call fail
@@ -308,16 +307,16 @@ namespace thermograph
             myreg = Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Microsoft").OpenSubKey("Windows").OpenSubKey("CurrentVersion").OpenSubKey("Explorer").OpenSubKey("Shell Folders");
 
             // Falls back to the startup folder when there is no Desktop value.
-            string stringtest2 = myreg.GetValue("Desktop", Application.StartupPath) as string;
-            string cett = Application.StartupPath + "//";
+            string strDesktop = myreg.GetValue("Desktop", Application.StartupPath) as string;
+            string strTemplate = Application.StartupPath + "//";
 
-            string fd2 = dtStartDt.Value.ToString("yyyyMMdd");
+            string strDate = dtStartDt.Value.ToString("yyyyMMdd");
 
-            cett += "Thermograph.xls";
+            strTemplate += "Thermograph.xls";
 
-            strFN2 = stringtest2 + "\\" + fd2 + "-Thermograph.xls";
+            strFN2 = strDesktop + "\\" + strDate + "-Thermograph.xls";
 
-            FileInfo myfi = new FileInfo(cett);
+            FileInfo myfi = new FileInfo(strTemplate);
             // An existing export is never overwritten.
             if (!(File.Exists(strFN2)))
             {
@@ -342,12 +341,12 @@ namespace thermograph
                 DataSet ds = new DataSet();
                 oda.Fill(ds);
 
-                string aaa = "번호,차량번호,운전자이름,근무시작일자,근무시작시간,근무종료일시, 근무종료시간";
-                string[] entlist14l = aaa.Split(',');
+                string strLabels = "번호,차량번호,운전자이름,근무시작일자,근무시작시간,근무종료일시, 근무종료시간";
+                string[] arrLabels = strLabels.Split(',');
                 for (int i = 0; i < 7; i++)
                 {
                     // Writes the seven labels into row 4, columns A to G, one per column.
-                    cmd = new OleDbCommand("UPDATE [Sheet1$A4:G4] SET F" + Convert.ToString(i + 1) + "='" + entlist14l[i].ToString() + "'", OLEDBcon);
+                    cmd = new OleDbCommand("UPDATE [Sheet1$A4:G4] SET F" + Convert.ToString(i + 1) + "='" + arrLabels[i].ToString() + "'", OLEDBcon);
                     cmd.ExecuteNonQuery();
                 }
             
@@ -380,7 +379,6 @@ namespace thermograph
 		/// CONFIG파일을 읽어서 변수에 넣어 둔다.
 		/// </summary>
 		private void SetInfLoading() {
-			Encoding em = Encoding.Default;
 			string strFN = Application.StartupPath;
 			strFN += "\\Config.G3C";
 			int intAC = 1;
@@ -493,76 +491,72 @@ namespace thermograph
             //설정 자료 로드
             try
             {
-            using (FileStream fs6 = new FileStream(strLocation.ToString(), FileMode.Open, FileAccess.Read))
+            using (FileStream fs = new FileStream(strLocation.ToString(), FileMode.Open, FileAccess.Read))
             {
-                BinaryReader br6 = new BinaryReader(fs6);
+                BinaryReader br = new BinaryReader(fs);
 
-                intFilelen = fs6.Length;
+                intFilelen = fs.Length;
                 // Only whole 2048-byte blocks are processed.
                 intFilecnt = (int)intFilelen / 2048;
 
                 
-                Encoding en1 = System.Text.Encoding.Default;
-                for (int i6 = 0; i6 < intFilecnt; i6++)
+                for (int blk = 0; blk < intFilecnt; blk++)
                 {
-                    byte[] btTenp6 = br6.ReadBytes(2048);
-                    MemoryStream ms = new MemoryStream(btTenp6, 0, 2048);
+                    byte[] btBlock = br.ReadBytes(2048);
+                    MemoryStream ms = new MemoryStream(btBlock, 0, 2048);
                     BinaryReader bmemsc = new BinaryReader(ms);
                     
-                    if (i6 == 0)
+                    if (blk == 0)
                     {
-                        btSetData[0] = btTenp6[79];
-                        btSetData[1] = btTenp6[79 + 1];
-                        btSetData[2] = btTenp6[79 + 2];
-                        btSetData[3] = btTenp6[79 + 3];
-                        btSetData[4] = btTenp6[79 + 4];
-                        btSetData[5] = btTenp6[79 + 5];
-                        btSetData[6] = btTenp6[79 + 6];
-                        btSetData[7] = btTenp6[79 + 7];
-                        btSetData[8] = btTenp6[43 + 0];
-                        btSetData[9] = btTenp6[43 + 1];
-                        btSetData[10] = btTenp6[47 + 0];
-                        btSetData[11] = btTenp6[47 + 1];
-                        btSetData[12] = btTenp6[47 + 2];
-                        btSetData[13] = btTenp6[47 + 3];
+                        btSetData[0] = btBlock[79];
+                        btSetData[1] = btBlock[79 + 1];
+                        btSetData[2] = btBlock[79 + 2];
+                        btSetData[3] = btBlock[79 + 3];
+                        btSetData[4] = btBlock[79 + 4];
+                        btSetData[5] = btBlock[79 + 5];
+                        btSetData[6] = btBlock[79 + 6];
+                        btSetData[7] = btBlock[79 + 7];
+                        btSetData[8] = btBlock[43 + 0];
+                        btSetData[9] = btBlock[43 + 1];
+                        btSetData[10] = btBlock[47 + 0];
+                        btSetData[11] = btBlock[47 + 1];
+                        btSetData[12] = btBlock[47 + 2];
+                        btSetData[13] = btBlock[47 + 3];
 
-                        byte[] first6 = { btSetData[0], btSetData[1], btSetData[2], btSetData[3], btSetData[4], btSetData[5], btSetData[6], btSetData[7] };
-                        byte[] second6 = { btSetData[8], btSetData[9], btSetData[10], btSetData[11], btSetData[12], btSetData[13] };
-
-                        btRPM[0] = btTenp6[159];
+                        btRPM[0] = btBlock[159];
                     }
                     
                     
-                    btRPM[0] = btTenp6[159];
+                    btRPM[0] = btBlock[159];
                     // Bytes 119 and 120 become the hour and minute labels.
-                    int mm = btTenp6[119];
-                    int ss = btTenp6[120];
-                    String str10min = (Convert.ToString(mm).PadLeft(2, '0')) + "시";
-                    str10min += (Convert.ToString(ss).PadLeft(2, '0')) + "분";
+                    int nHour = btBlock[119];
+                    int nMinute = btBlock[120];
+                    String strLastDialTime = (Convert.ToString(nHour).PadLeft(2, '0')) + "시";
+                    strLastDialTime += (Convert.ToString(nMinute).PadLeft(2, '0')) + "분";
 
-                    double intTEMPos = 65536;//((ushort)256 * (ushort)255) + (ushort)255 + 1;
+                    double dblRange = 65536;//((ushort)256 * (ushort)255) + (ushort)255 + 1;
                     // Byte 158 is the high byte and 157 the low byte. Example: 01 2C is 300, which
                     // gives "+30.0".
-                    byte[] btTEM = { btTenp6[158], btTenp6[157] };//기존에 있던 Temp변수
-                    byte[] btTEMAC2 = { btTenp6[123], btTenp6[124] };//기존에 있던 AC2변수이다.
+                    byte[] btTEM = { btBlock[158], btBlock[157] };//기존에 있던 Temp변수
+                    byte[] btTEMAC2 = { btBlock[123], btBlock[124] };//기존에 있던 AC2변수이다.
 
-                    String strHexArray1;
-                    double inttemp1;
+                    String strHex;
+                    double dblTemp;
 
-                    strHexArray1 = BitConverter.ToString(btTEM).Replace("-", "");
-                    inttemp1 = int.Parse(strHexArray1, System.Globalization.NumberStyles.HexNumber);
+                    strHex = BitConverter.ToString(btTEM).Replace("-", "");
+                    dblTemp = int.Parse(strHex, System.Globalization.NumberStyles.HexNumber);
                     // Values above 32767 are negative in two's complement. A result of "+99.9" is
                     // then treated as a detached sensor and shown as null.
-                    if (inttemp1 > 32767)
+                    if (dblTemp > 32767)
                     {
-                        inttemp1 = intTEMPos - inttemp1;
-                        inttemp1 /= 10;
-                        strTemp1 = "-" + string.Format("{0:00.0}", Math.Abs(inttemp1));
+                        dblTemp = dblRange - dblTemp;
+                        dblTemp /= 10;
+                        strTemp1 = "-" + string.Format("{0:00.0}", Math.Abs(dblTemp));
                     }
                     else
                     {
-                        inttemp1 /= 10;
-                        strTemp1 = "+" + string.Format("{0:00.0}", inttemp1);
+                        dblTemp /= 10;
+                        strTemp1 = "+" + string.Format("{0:00.0}", dblTemp);
                     }
                     
                     //센서탈착
@@ -570,20 +564,20 @@ namespace thermograph
 
 
                     //2채널 온도
-                    strHexArray1 = BitConverter.ToString(btTEMAC2).Replace("-", "");
-                    inttemp1 = int.Parse(strHexArray1, System.Globalization.NumberStyles.HexNumber);
-                    if (inttemp1 > 32767)
+                    strHex = BitConverter.ToString(btTEMAC2).Replace("-", "");
+                    dblTemp = int.Parse(strHex, System.Globalization.NumberStyles.HexNumber);
+                    if (dblTemp > 32767)
                     {
-                        inttemp1 = intTEMPos - inttemp1;
-                        inttemp1 /= 10;
-                        strTemp2 = "-" + string.Format("{0:00.0}", (Math.Abs(inttemp1) / 10));
+                        dblTemp = dblRange - dblTemp;
+                        dblTemp /= 10;
+                        strTemp2 = "-" + string.Format("{0:00.0}", (Math.Abs(dblTemp) / 10));
                     }
                     else
                     {
-                        strTemp2 = "+" + string.Format("{0:00.0}", (inttemp1 / 10));
+                        strTemp2 = "+" + string.Format("{0:00.0}", (dblTemp / 10));
                     }
 
-                    if (inttemp1 > 99) strTemp2 = "0.0";
+                    if (dblTemp > 99) strTemp2 = "0.0";
 
                     /////txt파일일때 강제적치환인데 설정값이 FF인경우가 있어 프로그램이 멈춤. 0으로 치환
                     String strChEH = BitConverter.ToString(btRPM).Replace("-", "");
@@ -603,28 +597,28 @@ namespace thermograph
 
 
                     // Reverses bytes 138 to 141 and 142 to 145 into high-first 32-bit values.
-                    byte[] btTemp2 = { btTenp6[141], btTenp6[140], btTenp6[139], btTenp6[138] };
-                    byte[] btAver2 = { btTenp6[145], btTenp6[144], btTenp6[143], btTenp6[142] };
+                    byte[] btGpsX = { btBlock[141], btBlock[140], btBlock[139], btBlock[138] };
+                    byte[] btGpsY = { btBlock[145], btBlock[144], btBlock[143], btBlock[142] };
 
-                    String str1 = BitConverter.ToString(btTemp2).Replace("-", "");
-                    if (str1 == "FFFFFFFF")
-                        str1 = "00000000";
+                    String strGpsX = BitConverter.ToString(btGpsX).Replace("-", "");
+                    if (strGpsX == "FFFFFFFF")
+                        strGpsX = "00000000";
 
                     // Eight hex digits at or above 80000000 parse into a negative int.
-                    str1 = int.Parse(str1, System.Globalization.NumberStyles.HexNumber).ToString();
+                    strGpsX = int.Parse(strGpsX, System.Globalization.NumberStyles.HexNumber).ToString();
 
-                    String str2 = BitConverter.ToString(btAver2).Replace("-", "");
-                    if (str2 == "FFFFFFFF")
-                        str2 = "00000000";
+                    String strGpsY = BitConverter.ToString(btGpsY).Replace("-", "");
+                    if (strGpsY == "FFFFFFFF")
+                        strGpsY = "00000000";
 
-                    str2 = int.Parse(str2, System.Globalization.NumberStyles.HexNumber).ToString();
+                    strGpsY = int.Parse(strGpsY, System.Globalization.NumberStyles.HexNumber).ToString();
 
                     //모니터의 데이터를 표시
-                    str1 = (double.Parse(str1) / 1000000).ToString();
-                    str2 = (double.Parse(str2) / 1000000).ToString();
+                    strGpsX = (double.Parse(strGpsX) / 1000000).ToString();
+                    strGpsY = (double.Parse(strGpsY) / 1000000).ToString();
 
                     // Records where both values are zero add no row.
-                    if (str1 == "0" && str2 == "0")
+                    if (strGpsX == "0" && strGpsY == "0")
                     {
                     }
                     else
@@ -633,10 +627,10 @@ namespace thermograph
                         if (strTemp1 != "null") strTemp1 = strTemp1 + "℃";
                         if (strTemp2 != "null") strTemp2 = strTemp2 + "℃";
 
-                        if (str2.Length >= 9 || str1.ToString().Length >= 9)
+                        if (strGpsY.Length >= 9 || strGpsX.ToString().Length >= 9)
                         {
-                            if ((double.Parse(str2.Substring(0, 4)) <= 381 || double.Parse(str2.Substring(0, 4)) >= 330) &&
-                                (double.Parse(str1.ToString().Substring(0, 4)) <= 1310 || double.Parse(str1.ToString().Substring(0, 4)) >= 1239))
+                            if ((double.Parse(strGpsY.Substring(0, 4)) <= 381 || double.Parse(strGpsY.Substring(0, 4)) >= 330) &&
+                                (double.Parse(strGpsX.ToString().Substring(0, 4)) <= 1310 || double.Parse(strGpsX.ToString().Substring(0, 4)) >= 1239))
                             {
                             }
                         }
@@ -645,15 +639,15 @@ namespace thermograph
                             strDate = "";
                         }
 
-                        if (Convert.ToInt32(str10min.Substring(0, 2)) > 23)
+                        if (Convert.ToInt32(strLastDialTime.Substring(0, 2)) > 23)
                             continue;
 
-                        string[] LVList1 = { str10min, strTemp1, strTemp2, "", "" };
+                        string[] LVList1 = { strLastDialTime, strTemp1, strTemp2, "", "" };
                         ListViewItem lvtitem1 = new ListViewItem(LVList1);
                         Lv_AnalData.Items.Add(lvtitem1);
                     }
                 }
-                br6.Close();
+                br.Close();
             }
             }
             catch{}
@@ -715,17 +709,17 @@ namespace thermograph
 		/// </summary>
 		private void DTT_DataLoad(string strFileName)
 		{
-            double _intbf1 = 0;
+            double _dblStep = 0;
             bool _bl1check = false;
 
             //차번호 룩업//
             string[][] _arrLook1 = classFD.LoadSetFile();
             //차번호 룩업//
             string _strColnum1 = string.Empty;
-            double _intTemp1, _intTemp2;
+            double _dblTemp1, _dblTemp2;
            	
             long _intFilelen = 0;
-            int _intConst = 2048;
+            int _intBlockSize = 2048;
             int _intFilecnt = 0;
 
             byte[] data1 = new byte[128];
@@ -733,15 +727,15 @@ namespace thermograph
 
             byte[] _btCarNo = new byte[12];
             string _strCarNo = string.Empty;
-            string _strDate69 = string.Empty;
-            int _intRECT10 = 0;
+            string _strDate = string.Empty;
+            int _intRectPos = 0;
             byte[] _btRect = new byte[32];
             byte[] _btDate = new byte[8];
             byte[] _btHLOW1 = new byte[2];
             byte[] _btHLOW2 = new byte[2];
             
             int _intHH = 0;
-            int _bt9 = 0;
+            int _intMM = 0;
             string _strLV1 = string.Empty;
             string _strTemp1 = string.Empty;
             string _strTemp2 = string.Empty;
@@ -754,7 +748,7 @@ namespace thermograph
 
                     _intFilelen = fs.Length;
                     // Integer division means a trailing partial block is never read.
-                    _intFilecnt = (int)_intFilelen / _intConst;
+                    _intFilecnt = (int)_intFilelen / _intBlockSize;
 
                     for (int i = 0; i < _intFilecnt; i++)
                     {
@@ -781,31 +775,31 @@ namespace thermograph
                             // then month then day.
                             _btDate[i2] = data1[79 + i2];
                         }
-                        _strDate69 = encoding.GetString(_btDate).Replace("#", "");
+                        _strDate = encoding.GetString(_btDate).Replace("#", "");
                         
                         // Substring needs at least 8 decoded characters. The box keeps the last
                         // valid block's date, or the previous file's date if no block qualifies.
                         if (_btDate[0] != 0xFF && _btDate[1] != 0xFF && _btDate[3] != 0xFF && _btDate[4] != 0xFF)
-                            TB_VehcleDate.Text = _strDate69.Substring(0, 4) + "년" + _strDate69.Substring(4, 2) + "월" + _strDate69.Substring(6, 2) + "일";
+                            TB_VehcleDate.Text = _strDate.Substring(0, 4) + "년" + _strDate.Substring(4, 2) + "월" + _strDate.Substring(6, 2) + "일";
 
                         int ii = 0;
                         while (ii < 60)
                         {
                             // Record ii starts at ii * 32 in data2. For example, record 5 covers
                             // bytes 160 to 191.
-                            _intRECT10 = ii * 32;
+                            _intRectPos = ii * 32;
                             for (int ii2 = 0; ii2 < 32; ii2++)
                             {
-                                _btRect[ii2] = data2[_intRECT10];
-                                _intRECT10++;
+                                _btRect[ii2] = data2[_intRectPos];
+                                _intRectPos++;
                             }
                             _intHH = _btRect[3];
                             // Hours above 23, including 0xFF, mark an empty record, so no row is
                             // added.
                             if (_intHH > 23)
                             {}else{
-                            _bt9 = _btRect[4];
-                            _strLV1 = _intHH.ToString().PadLeft(2, '0') + ":" + _bt9.ToString().PadLeft(2, '0');
+                            _intMM = _btRect[4];
+                            _strLV1 = _intHH.ToString().PadLeft(2, '0') + ":" + _intMM.ToString().PadLeft(2, '0');
 
 
                             // The record stores each channel low byte first. Swapping puts the
@@ -822,15 +816,15 @@ namespace thermograph
                             // classFD.bitConverTmp1 drives the jump smoothing.
                             _strTemp1 = bitConverTmp(_btHLOW1);
                             _strTemp2 = bitConverTmp(_btHLOW2);
-                            _intTemp1 = classFD.bitConverTmp1(_btHLOW1);
-                            _intTemp2 = classFD.bitConverTmp1(_btHLOW2);
+                            _dblTemp1 = classFD.bitConverTmp1(_btHLOW1);
+                            _dblTemp2 = classFD.bitConverTmp1(_btHLOW2);
 
                             // The first valid record of the file seeds the reference values
                             // without smoothing.
                             if (_bl1check == false)
                             {
-                                Itbfor1ch = _intTemp1;
-                                Itbfor2ch = _intTemp2;
+                                Itbfor1ch = _dblTemp1;
+                                Itbfor2ch = _dblTemp2;
                                 _bl1check = true;
                             }
                             else{
@@ -840,29 +834,29 @@ namespace thermograph
                                 // Example: with a reference of -18.0 and a reading of 5.0, the
                                 // rows show -16.8, then -15.6, and so on until the gap is 6 or
                                 // less.
-                                if ((Itbfor1ch - _intTemp1) > 6 || (Itbfor1ch - _intTemp1) < -6)
+                                if ((Itbfor1ch - _dblTemp1) > 6 || (Itbfor1ch - _dblTemp1) < -6)
                                 {
-                                    if (Itbfor1ch < _intTemp1)
+                                    if (Itbfor1ch < _dblTemp1)
                                     {
-                                        _intbf1 = Itbfor1ch;
-                                        _intbf1 += 1.2;
+                                        _dblStep = Itbfor1ch;
+                                        _dblStep += 1.2;
                                         // Values of zero or below get a "-" sign, so a stepped
                                         // value of exactly 0 shows as "-00.0".
-                                        if (_intbf1 > 0)
-                                            _strTemp1 = "+" + string.Format("{0:00.0}", Math.Abs(_intbf1));
+                                        if (_dblStep > 0)
+                                            _strTemp1 = "+" + string.Format("{0:00.0}", Math.Abs(_dblStep));
                                         else
-                                            _strTemp1 = "-" + string.Format("{0:00.0}", Math.Abs(_intbf1));
-                                        Itbfor1ch = _intbf1;
+                                            _strTemp1 = "-" + string.Format("{0:00.0}", Math.Abs(_dblStep));
+                                        Itbfor1ch = _dblStep;
                                     }
-                                    else if (Itbfor1ch > _intTemp1)
+                                    else if (Itbfor1ch > _dblTemp1)
                                     {
-                                        _intbf1 = Itbfor1ch;
-                                        _intbf1 += -1.2;
-                                        if (_intbf1 > 0)
-                                            _strTemp1 = "+" + string.Format("{0:00.0}", Math.Abs(_intbf1));
+                                        _dblStep = Itbfor1ch;
+                                        _dblStep += -1.2;
+                                        if (_dblStep > 0)
+                                            _strTemp1 = "+" + string.Format("{0:00.0}", Math.Abs(_dblStep));
                                         else
-                                            _strTemp1 = "-" + string.Format("{0:00.0}", Math.Abs(_intbf1));
-                                        Itbfor1ch = _intbf1;
+                                            _strTemp1 = "-" + string.Format("{0:00.0}", Math.Abs(_dblStep));
+                                        Itbfor1ch = _dblStep;
                                     }
                                 }
                                 else
@@ -870,36 +864,36 @@ namespace thermograph
                                     // Within the band, the reading is shown unchanged and becomes
                                     // the new reference.
                                     STRbfo1ch = _strTemp1;
-                                    Itbfor1ch = _intTemp1;
+                                    Itbfor1ch = _dblTemp1;
                                 }
 
-                                if ((Itbfor2ch - _intTemp2) > 6 || (Itbfor2ch - _intTemp2) < -6)
+                                if ((Itbfor2ch - _dblTemp2) > 6 || (Itbfor2ch - _dblTemp2) < -6)
                                 {
-                                    if (Itbfor2ch < _intTemp2)
+                                    if (Itbfor2ch < _dblTemp2)
                                     {
-                                        _intbf1 = Itbfor2ch;
-                                        _intbf1 += 1.2;
-                                        if (_intbf1 > 0)
-                                            _strTemp2 = "+" + string.Format("{0:00.0}", Math.Abs(_intbf1));
+                                        _dblStep = Itbfor2ch;
+                                        _dblStep += 1.2;
+                                        if (_dblStep > 0)
+                                            _strTemp2 = "+" + string.Format("{0:00.0}", Math.Abs(_dblStep));
                                         else
-                                            _strTemp2 = "-" + string.Format("{0:00.0}", Math.Abs(_intbf1));
-                                        Itbfor2ch = _intbf1;
+                                            _strTemp2 = "-" + string.Format("{0:00.0}", Math.Abs(_dblStep));
+                                        Itbfor2ch = _dblStep;
                                     }
                                     else
                                     {
-                                        _intbf1 = Itbfor2ch;
-                                        _intbf1 -= 1.2;
-                                        if (_intbf1 > 0)
-                                            _strTemp2 = "+" + string.Format("{0:00.0}", Math.Abs(_intbf1));
+                                        _dblStep = Itbfor2ch;
+                                        _dblStep -= 1.2;
+                                        if (_dblStep > 0)
+                                            _strTemp2 = "+" + string.Format("{0:00.0}", Math.Abs(_dblStep));
                                         else
-                                            _strTemp2 = "-" + string.Format("{0:00.0}", Math.Abs(_intbf1));
-                                        Itbfor2ch = _intbf1;
+                                            _strTemp2 = "-" + string.Format("{0:00.0}", Math.Abs(_dblStep));
+                                        Itbfor2ch = _dblStep;
                                     }
                                 }
                                 else
                                 {
                                     STRbfo2ch = _strTemp2;
-                                    Itbfor2ch = _intTemp2;
+                                    Itbfor2ch = _dblTemp2;
                                 }
                                 
                             }
@@ -963,27 +957,27 @@ namespace thermograph
         /// </summary>
         public string bitConverTmp(byte[] _btTmp1)
         {
-            double intTEMPos = 65536;//((ushort)256 * (ushort)255) + (ushort)255 + 1;
-            string _btTmp2 = "";
+            double dblRange = 65536;//((ushort)256 * (ushort)255) + (ushort)255 + 1;
+            string strResult = "";
 
             string strDD = BitConverter.ToString(_btTmp1).Replace("-", "");
             // Reads the bytes as a 16-bit two's-complement value in tenths. Example: FF 38 is
             // 65336, and 65536 - 65336 = 200, which gives "-20.0". 00 FA is 250, which gives
             // "+25.0".
-            double intDD = int.Parse(strDD, System.Globalization.NumberStyles.HexNumber);
-            if (intDD > 32767)
+            double dblTemp = int.Parse(strDD, System.Globalization.NumberStyles.HexNumber);
+            if (dblTemp > 32767)
             {
-                intDD = intTEMPos - intDD;
-                intDD /= 10;
-                _btTmp2 = "-" + string.Format("{0:00.0}", Math.Abs(intDD));
+                dblTemp = dblRange - dblTemp;
+                dblTemp /= 10;
+                strResult = "-" + string.Format("{0:00.0}", Math.Abs(dblTemp));
             }
             else
             {
-                intDD /= 10;
-                _btTmp2 = "+" + string.Format("{0:00.0}", intDD);
+                dblTemp /= 10;
+                strResult = "+" + string.Format("{0:00.0}", dblTemp);
             }
 
-            return _btTmp2;
+            return strResult;
         }
 
         /// <summary>
