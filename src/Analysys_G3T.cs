@@ -19,7 +19,7 @@ namespace thermograph
         public bool DataExport(string strFilePath, string strSavePath)
         {
             bool _bRet = false;
-            int i = 2048;
+            int intBlockSize = 2048;
             long l;
             int lCnt = 0;
             float tmp1 = 0.0f;
@@ -35,7 +35,7 @@ namespace thermograph
             byte[] btnum = new byte[4];
             int hourint = 0;
             string strRecord = string.Empty;
-            int hourbufff = 0;
+            int hourbuffPos = 0;
             FileInfo file = new FileInfo(strFilePath);
             string filename = file.Name;
             // Only names starting with "TDAT" are converted; any other name returns false before
@@ -68,7 +68,7 @@ namespace thermograph
                         // Each input block is 2048 bytes, a 128-byte header followed by a
                         // 1920-byte body; a trailing partial block is ignored. For example, 5000
                         // bytes gives 2 blocks.
-                        lCnt = ((int)l) / i;
+                        lCnt = ((int)l) / intBlockSize;
                         for (int j = 0; j < lCnt; j++)
                         {
                             // The header read here is also written out unchanged with each output
@@ -92,7 +92,7 @@ namespace thermograph
                             int _minTime = _btTime[1];
 
                             //1分ごとのデータ格納処理
-                            mintrbuff = MinByeInit();
+                            mintrbuff = MinByteInit();
                             for (int n = 0; n < 60; n++)
                             {
                                 // The body holds 60 records of 32 bytes each, one per minute: 60 *
@@ -207,10 +207,10 @@ namespace thermograph
                                 // The first input block opens the first output body. Each later
                                 // block adds one 32-byte summary record, so one output body holds
                                 // up to 60 input blocks.
-                                hourintrbuffbody = HourByeInit();
+                                hourintrbuffbody = HourByteInit();
                                 for (int q = 0; q < 32; q++)
                                 {
-                                    hourintrbuffbody[hourbufff++] = mintrbuff[q];
+                                    hourintrbuffbody[hourbuffPos++] = mintrbuff[q];
                                 }
                                 bSetHour = true;
                             }
@@ -219,23 +219,23 @@ namespace thermograph
                                 // A full body is flushed with the latest header, then a new
                                 // 0xFF-filled body starts with the current record, so no record is
                                 // lost at the boundary.
-                                if (hourbufff == 1920)
+                                if (hourbuffPos == 1920)
                                 {
                                     brw.Write(_BTBytes, 0, 128);
                                     brw.Write(hourintrbuffbody, 0, 1920);
-                                    hourintrbuffbody = HourByeInit();
-                                    hourbufff = 0;
+                                    hourintrbuffbody = HourByteInit();
+                                    hourbuffPos = 0;
 
                                     for (int r = 0; r < 32; r++)
                                     {
-                                        hourintrbuffbody[hourbufff++] = mintrbuff[r];
+                                        hourintrbuffbody[hourbuffPos++] = mintrbuff[r];
                                     }
                                 }
                                 else
                                 {
                                     for (int u = 0; u < 32; u++)
                                     {
-                                        hourintrbuffbody[hourbufff++] = mintrbuff[u];
+                                        hourintrbuffbody[hourbuffPos++] = mintrbuff[u];
                                     }
                                 }
                             }
@@ -314,7 +314,7 @@ namespace thermograph
         /// 0xFF marks an unset byte in the output, matching the sentinel checks on the temperature
         /// bytes.
         /// </summary>
-        public byte[] MinByeInit()
+        public byte[] MinByteInit()
         {
             byte[] _minintr = new byte[32];
             for (int i = 0; i < 32; i++)
@@ -323,7 +323,7 @@ namespace thermograph
             }
             return _minintr;
         }
-        public byte[] HourByeInit()
+        public byte[] HourByteInit()
         {
             byte[] _hourintr = new byte[1920];
             for (int i = 0; i < 1920; i++)

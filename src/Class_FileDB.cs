@@ -29,14 +29,14 @@ namespace thermograph
             int i = 0;
 
             long _length;
-            const int ivalue = 16;
+            const int SizePerMac = 16;
             int _lCnt;
             byte[] btdocumentID = new byte[8];
             byte[] btMacID = new byte[12];
-            byte[] bt = new byte[1];
+            byte[] btSetting = new byte[1];
 
             string strDocumentID;
-            string strCoefficient;
+            string strSetting;
 
             string strStartupPath = System.Windows.Forms.Application.StartupPath;
             string strfilename = strStartupPath + "\\MACHINESET.SET";
@@ -51,14 +51,14 @@ namespace thermograph
                 try
                 {
                     BinaryReader br = new BinaryReader(fsr);
-                    byte[] b = new byte[16];
+                    byte[] b = new byte[SizePerMac];
                     _length = fsr.Length;
                     // A trailing partial row is ignored. For example, a 50-byte file gives 3 rows,
                     // which is the header plus 2 entries.
-                    _lCnt = ((int)_length) / ivalue;
+                    _lCnt = ((int)_length) / SizePerMac;
 
                     //１行目を読み込み
-                    b = br.ReadBytes(16);
+                    b = br.ReadBytes(SizePerMac);
                     for (int j = 0; j < 8; j++) btdocumentID[j] = b[j];
                     strDocumentID = encoding.GetString(btdocumentID);
                     _btlen[0] = b[8]; _btlen[1] = b[9]; _btlen[2] = b[10]; _btlen[3] = b[11];
@@ -67,13 +67,13 @@ namespace thermograph
                     //２行目以降読み取り
                     for (int row = 1; row < _lCnt; row++)
                     {
-                        b = br.ReadBytes(16);
+                        b = br.ReadBytes(SizePerMac);
                         for (i = 0; i < 12; i++)
                             btMacID[i] = b[i];
                         strDocumentID = encoding.GetString(btMacID).Replace("#", "");
-                        bt[0] = b[12];
-                        strCoefficient = encoding.GetString(bt);
-                        string[] strAryTmp = { strDocumentID, strCoefficient };
+                        btSetting[0] = b[12];
+                        strSetting = encoding.GetString(btSetting);
+                        string[] strAryTmp = { strDocumentID, strSetting };
                         // A file with more than 1000 entry rows overflows AryFileMac.
                         AryFileMac[UintFileMacCnt++] = strAryTmp;
                     }

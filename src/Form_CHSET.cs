@@ -177,11 +177,11 @@ namespace thermograph
 
             Int32 TotalMacCnt;
 
-            byte[] FileNamebuffer = new byte[8];
-            byte[] uKorLang = new byte[12];
-            byte[] road = new byte[1];
+            byte[] btdocumentID = new byte[8];
+            byte[] btMacID = new byte[12];
+            byte[] btSetting = new byte[1];
 
-            string FileStrGene;
+            string strDocumentID;
 
             string ProgramPath = Application.StartupPath;
             string tPathKey = ProgramPath + "\\MACHINESET.SET";
@@ -192,27 +192,27 @@ namespace thermograph
             if (!File.Exists(tPathKey)) UintFileMacCnt = 0;
             else
             {
-                string tMaintmp;
+                string strSetting;
 
                 FileStream RdKeyFile = new FileStream(tPathKey.ToString(), FileMode.Open, FileAccess.Read);
                 try
                 {
 
                     BinaryReader RdKeybinary = new BinaryReader(RdKeyFile);
-                    byte[] filebuffer = new byte[16];
+                    byte[] filebuffer = new byte[SizePerMac];
 
                     TotalFileLstNo = RdKeyFile.Length;//파일사이즈 
                     // Any trailing bytes short of a full 16-byte line are ignored.
                     TotalMacCnt = (Int32)TotalFileLstNo / SizePerMac; //라인수 (16byte 기준)
-                    filebuffer = RdKeybinary.ReadBytes(16);
+                    filebuffer = RdKeybinary.ReadBytes(SizePerMac);
 
                     for (Int32 innloop = 0; innloop < 8; innloop++)
                     {
-                        FileNamebuffer[innloop] = filebuffer[innloop];
+                        btdocumentID[innloop] = filebuffer[innloop];
                     }
                     // The header starts with the 8-byte tag "SET FILE". Bytes 8 to 11 hold the
                     // entry count as written by DataSave.
-                    FileStrGene = encoding.GetString(FileNamebuffer);
+                    strDocumentID = encoding.GetString(btdocumentID);
 
                     Bytestmp[0] = filebuffer[8];
                     Bytestmp[1] = filebuffer[9];
@@ -229,19 +229,19 @@ namespace thermograph
 
                         // Each entry line is split into bytes 0 to 11 as the id text and byte 12
                         // as the setting.
-                        filebuffer = RdKeybinary.ReadBytes(16);
+                        filebuffer = RdKeybinary.ReadBytes(SizePerMac);
 
                         for (Int32 InnerLoopB = 0; InnerLoopB < 12; InnerLoopB++)
                         {
-                            uKorLang[InnerLoopB] = filebuffer[InnerLoopB];
+                            btMacID[InnerLoopB] = filebuffer[InnerLoopB];
                         }
                         // Removing "#" strips the padding that DataSave puts before short ids.
-                        FileStrGene = encoding.GetString(uKorLang).Replace("#", "");
+                        strDocumentID = encoding.GetString(btMacID).Replace("#", "");
 
-                        road[0] = filebuffer[12];
-                        tMaintmp = encoding.GetString(road);
+                        btSetting[0] = filebuffer[12];
+                        strSetting = encoding.GetString(btSetting);
 
-                        string[] uBuff = { FileStrGene, tMaintmp };
+                        string[] uBuff = { strDocumentID, strSetting };
                         AryFileMac[UintFileMacCnt++] = uBuff;
                     }
 

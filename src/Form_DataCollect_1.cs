@@ -236,20 +236,18 @@ namespace thermograph
 		/// CTRLNO-BCCODE.GTT into the DATA folder beside FileSavePath. Any exception shows a
 		/// message and nothing is saved.
 		/// </summary>
-		private void HEXFilePashing1(string FilePath, string FileSavePath)
+		private void HEXFileParsing(string FilePath, string FileSavePath)
 		{
 			byte[] FHeader = new byte[8656];
-			string Path = FilePath;
-			string SavePath = FileSavePath;
 
 			long Flength = 0;
 			int  FmaxPage = 0;
 				
 			FileStream fileSave = null;
-			BinaryWriter binayWrite = null;
+			BinaryWriter binaryWrite = null;
 
 			FileInfo fi = null;
-			fi = new FileInfo(Path);
+			fi = new FileInfo(FilePath);
 		
 			// Every slot starts as 0xFF, so a second with no page in the recording stays 0xFF in
 			// the output.
@@ -258,12 +256,12 @@ namespace thermograph
 				FHeader[i] = 0xff;
 			}
 			string[] tmpPath;				
-			tmpPath = Path.Split('\\');
-			string tmpG = string.Empty;
+			tmpPath = FilePath.Split('\\');
+			string strGttName = string.Empty;
 
 			try
 			{
-				using (FileStream RfileRead = new FileStream(Path.ToString(), FileMode.Open, FileAccess.Read))
+				using (FileStream RfileRead = new FileStream(FilePath.ToString(), FileMode.Open, FileAccess.Read))
 				{
 					BinaryReader FileRead = new BinaryReader(RfileRead);
 					{  // page 수 計
@@ -308,7 +306,7 @@ namespace thermograph
 
 							string strFName = encode.GetString(bytCTRLNO);
 							strFName = strFName + "-" + encode.GetString(bytBCCODE);
-							tmpG = strFName + "." + "GTT";
+							strGttName = strFName + "." + "GTT";
 							strFName = "";
 					
 						}
@@ -334,12 +332,12 @@ namespace thermograph
 
 					}
 				
-					fileSave = new FileStream(SavePath.ToString() + "\\..\\DATA\\" + tmpG.ToString(), FileMode.OpenOrCreate, FileAccess.Write);
-					binayWrite = new BinaryWriter(fileSave);
+					fileSave = new FileStream(FileSavePath.ToString() + "\\..\\DATA\\" + strGttName.ToString(), FileMode.OpenOrCreate, FileAccess.Write);
+					binaryWrite = new BinaryWriter(fileSave);
 
 
-					binayWrite.Write(FHeader, 0, 8656);
-					binayWrite.Close();
+					binaryWrite.Write(FHeader, 0, 8656);
+					binaryWrite.Close();
 
 					FileRead.Close();
 				}
